@@ -7,6 +7,7 @@ namespace GalbeRex
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using GalbeRex.Model;
+    using TaskEnum = GalbeRex.Model.TaskEnum;
     using GalbeRex.Properties;
     using GalbeRex.Util;
 

@@ -1,6 +1,4 @@
 using SysaVel;
-using SysaVel.Function;
-using SysaVel.Model;
 using SysaVel.Util;
 using System;
 using System.Collections.Generic;

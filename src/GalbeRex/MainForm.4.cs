@@ -12,7 +12,6 @@ using GalbeRex.Util.SerialPort;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using GalbeRex.Model.ECO;
 using GalbeRex.Model.ECOMonitor;
 
 namespace GalbeRex
@@ -45,7 +44,7 @@ namespace GalbeRex
                     Console.WriteLine("接收" + e.DataRecv.Length + "Byte数据:" + BitConverter.ToString(e.DataRecv));
                     // A failed response code ends the pending setting here. The sub-command
                     // handlers below only ever run for successful replies.
-                    if (systemSetupBody.ResponseCode != ResponseCodeEnum.Successful)
+                    if (systemSetupBody.ResponseCode != ResponseCodeEnum.Success)
                     {
                         UIHelper.WriteRemark(txtBox, RecvMsg.MessageBody.ResponseMessage);
                         flag_device_setting = false;

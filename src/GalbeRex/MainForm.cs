@@ -232,6 +232,8 @@ namespace GalbeRex
         private int time_check_board_connect = 0;           //监测主板和设备连接的计时
         private bool is_show_current = false;               //是否显示电流
         private int is_connect = 0;                         //主板连接状态
+        private const int USB_CONNECT = 1;                  //串口连接
+        private const int NET_CONNECT = 2;                  //网口连接
         #endregion
 
         /// <summary>
