@@ -79,7 +79,7 @@ namespace GalbeRex
             byte[] buffer = new byte[2];
             buffer[0] = channel;
             buffer[1] = mode;
-            deviceSet.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetCHMode, buffer);
+            deviceSet.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHMode, buffer);
             // The log shows the channel one-based, so channel 4 appears as channel 5.
             SendData(deviceSet.BaseData, string.Format("正在修改通道{0}的工作方式...", channel + 1));
             // This busy flag blocks any further mode change on every channel until a reply handler
