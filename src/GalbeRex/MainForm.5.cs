@@ -96,8 +96,8 @@ namespace GalbeRex
         }
         /// <summary>
         /// Board supply selection under command 0x0a: payload 0x01 for this button, 0x00 for the 5V
-        /// one. It fires on CheckedChanged, so it also runs when this button is unchecked; the
-        /// guard against default_dcdc_vbat keeps that from resending the current value.
+        /// one. It fires on Click, so only the user's choice sends; the guard against
+        /// default_dcdc_vbat keeps a click on the current value from resending it.
         /// </summary>
         private void rbtn_select_4V3_CheckedChanged(object sender, EventArgs e)
         {

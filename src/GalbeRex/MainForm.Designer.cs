@@ -1664,7 +1664,7 @@ namespace GalbeRex
             rbtn_select_5V.TabIndex = 4;
             rbtn_select_5V.Text = "5V";
             rbtn_select_5V.UseVisualStyleBackColor = true;
-            rbtn_select_5V.CheckedChanged += rbtn_select_5V_CheckedChanged;
+            rbtn_select_5V.Click += rbtn_select_5V_CheckedChanged;
             // 
             // rbtn_select_4V3
             // 
@@ -1678,7 +1678,7 @@ namespace GalbeRex
             rbtn_select_4V3.TabStop = true;
             rbtn_select_4V3.Text = "4.3V";
             rbtn_select_4V3.UseVisualStyleBackColor = true;
-            rbtn_select_4V3.CheckedChanged += rbtn_select_4V3_CheckedChanged;
+            rbtn_select_4V3.Click += rbtn_select_4V3_CheckedChanged;
             // 
             // label5
             // 
