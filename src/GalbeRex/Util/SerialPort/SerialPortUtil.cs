@@ -7,14 +7,15 @@ using GalbeRex.Model.UIEnum;
 namespace GalbeRex.Util.SerialPort
 {
     /// <summary>
-    /// 串口通讯：后台线程读取数据，按报文头和长度拼成完整报文后通过 DataReceived 交给调用者
+    /// 串口通讯：后台线程读取数据，按报文头和长度拼成完整报文后通过 DataReceived 交给调用者。
+    /// Mono 的界面控件只能在界面线程中更新，所以在打开串口的线程（界面线程）中触发 DataReceived。
     /// </summary>
     public class SerialPortUtil
     {
         public delegate void DataReceivedEventHandler(DataReceivedEventArgs e);
 
         /// <summary>
-        /// 收到一条完整报文，在读取线程中触发
+        /// 收到一条完整报文，在打开串口的线程中触发
         /// </summary>
         public event DataReceivedEventHandler DataReceived;
 
@@ -22,6 +23,7 @@ namespace GalbeRex.Util.SerialPort
 
         private readonly System.IO.Ports.SerialPort comPort = new System.IO.Ports.SerialPort();
         private readonly List<byte> buffer = new List<byte>();  //未拼成报文的数据
+        private SynchronizationContext context;                 //打开串口的线程
 
         public SerialPortUtil()
         {
@@ -78,6 +80,7 @@ namespace GalbeRex.Util.SerialPort
             {
                 return string.Format("串口打开失败，原因：{0}", ex.Message);
             }
+            context = SynchronizationContext.Current;
             Thread readThread = new Thread(ReadPort);
             readThread.IsBackground = true;
             readThread.Start();
@@ -173,7 +176,14 @@ namespace GalbeRex.Util.SerialPort
                 }
                 foreach (byte[] message in messages)
                 {
-                    DataReceived?.Invoke(new DataReceivedEventArgs(message));
+                    DataReceivedEventArgs e = new DataReceivedEventArgs(message);
+                    if (context == null)
+                    {
+                        DataReceived?.Invoke(e);
+                        continue;
+                    }
+                    //串口关闭之后不再交出报文
+                    context.Post(state => { if (comPort.IsOpen) DataReceived?.Invoke(e); }, null);
                 }
             }
         }
