@@ -516,8 +516,8 @@ namespace GalbeRex
         {
             //获取当前连接
             Socket temp = o as Socket;
-            // Reading runs until any exception, including a closed socket. The socket is then
-            // closed and the thread ends.
+            // Reading runs until the board closes the connection or any exception, including a
+            // closed socket. The socket is then closed and the thread ends.
             while (true)
             {
                 // A new 1024-byte array is used for each read. Only the first length bytes are
@@ -526,8 +526,16 @@ namespace GalbeRex
                 try
                 {
                     int length = temp.Receive(buffer);//接受报文
+                    // A zero-length read means the board closed the connection.
+                    if (length == 0)
+                    {
+                        temp.Close();
+                        break;
+                    }
                     string tip = FormatHelper.ByteToHex(buffer, length);
-                    ReceiveMsg_Analyse(buffer, length);
+                    // Mono's controls may only be updated on the UI thread, so the frame is
+                    // parsed there.
+                    this.BeginInvoke(new Action<byte[], int>(ReceiveMsg_Analyse), buffer, length);
                 }
                 catch
                 {
@@ -581,8 +589,8 @@ namespace GalbeRex
 
                     //以上情况都不存在，则判断报文体CRC校验值是否正确
                     byte[] responeseMessage = new byte[length + 7];
-                    // The frame is copied out so it stays intact after the buffer is cleared
-                    // below.
+                    // The frame is copied out so it stays intact after it is removed from the
+                    // buffer below.
                     buffer.CopyTo(0, responeseMessage, 0, length + 7);
                     //复制校验值报文体之前的报文
                     byte[] copy_body = new byte[responeseMessage.Length - 2];
@@ -613,13 +621,12 @@ namespace GalbeRex
                     //响应报文正常处理
                     try
                     {
-                        //清空缓存
-                        buffer.Clear();
+                        //从缓存中删除该报文，之后的报文继续解析
+                        buffer.RemoveRange(0, length + 7);
                         //清零设备连接超时判断
                         time_check_board_connect = 0;
-                        // By this point the whole buffer is already cleared, so bytes that
-                        // followed this frame in the same read are discarded. The connection
-                        // timeout counter is also reset, but only for frames that passed CRC.
+                        // The connection timeout counter is reset only for frames that passed
+                        // CRC.
                         SerialPortMessage serialPortMessage = new SerialPortMessage(responeseMessage, SerialPortMessageTypeEnum.Response);
                         // Byte 4 is the parent command: 1 means a system setup reply and 0 means a
                         // device notification. Both the body type and this byte must match.
@@ -633,9 +640,7 @@ namespace GalbeRex
                             {
                                 UIHelper.WriteRemark(txtBox, serialPortMessage.MessageBody.ResponseMessage);
                                 this.flag_device_setting = false;
-                                // This break leaves the while loop, not just the if, so at most
-                                // one verified frame is handled per call.
-                                break;
+                                continue;
                             }
 
                             //获得设备底层的子指令
@@ -712,7 +717,7 @@ namespace GalbeRex
                                 // not stay locked.
                                 default: this.flag_device_setting = false; break;
                             }
-                            break;
+                            continue;
                         }
 
                         //系统推送
@@ -746,13 +751,13 @@ namespace GalbeRex
                         Console.WriteLine("~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~OK!");
                         Console.WriteLine(ex.ToString());
                         Console.WriteLine("~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~OK!");
-                        // Any error while handling a verified frame is shown in a box. The buffer
-                        // is already cleared, so that frame is not retried.
+                        // Any error while handling a verified frame is shown in a box. The frame
+                        // is already removed from the buffer, so it is not retried.
                         MessageBoxEx.Show(this, ex.StackTrace, "接收报文时发生异常", MessageBoxButtons.OK, MessageBoxIcon.None);
                     }
-                    // After a verified frame, with or without an error, parsing stops until the
-                    // next read arrives.
-                    break;
+                    // After a verified frame, with or without an error, parsing goes on with the
+                    // bytes after it.
+                    continue;
                 }
                 else
                 {
