@@ -24,6 +24,8 @@ namespace GalbeRex.Util.SerialPort
         private readonly System.IO.Ports.SerialPort comPort = new System.IO.Ports.SerialPort();
         private readonly List<byte> buffer = new List<byte>();  //未拼成报文的数据
         private SynchronizationContext context;                 //打开串口的线程
+        private Thread readThread;                              //读取线程
+        private volatile bool reading;                          //读取线程是否继续
 
         public SerialPortUtil()
         {
@@ -81,19 +83,25 @@ namespace GalbeRex.Util.SerialPort
                 return string.Format("串口打开失败，原因：{0}", ex.Message);
             }
             context = SynchronizationContext.Current;
-            Thread readThread = new Thread(ReadPort);
+            reading = true;
+            readThread = new Thread(ReadPort);
             readThread.IsBackground = true;
             readThread.Start();
             return "串口已打开";
         }
 
         /// <summary>
-        /// 关闭串口；读取线程在下一次读取超时或出错时结束，这里不等待它
+        /// 关闭串口：先等读取线程在下一次读取超时时结束，以免它读到下一次打开的串口
         /// </summary>
         public string ClosePort()
         {
             try
             {
+                reading = false;
+                if (readThread != null && readThread != Thread.CurrentThread)
+                {
+                    readThread.Join();
+                }
                 comPort.Close();
                 return "串口已关闭";
             }
@@ -135,7 +143,7 @@ namespace GalbeRex.Util.SerialPort
         private void ReadPort()
         {
             byte[] data = new byte[1024];
-            while (comPort.IsOpen)
+            while (reading)
             {
                 int length;
                 try
