@@ -598,9 +598,9 @@ namespace GalbeRex
                     // the exception is caught and only a stack trace is shown.
                     if (sock_board.Connected == true)
                     {
-                        sock_rec_thread.Abort();
                         sock_board.Shutdown(SocketShutdown.Both);
                         sock_board.Close();                        
+                        sock_rec_thread.Abort();
                         UIHelper.WriteRemark(txtBox, "已断开与设备的连接。");
                         sock_board = null;
                         sock_rec_thread = null;

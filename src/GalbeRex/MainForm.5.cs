@@ -790,11 +790,11 @@ namespace GalbeRex
                     {
                         try
                         {
-                            // The receive thread is aborted before the socket is shut down and
-                            // closed.
-                            sock_rec_thread.Abort();
+                            // The socket is shut down and closed before the receive thread is
+                            // aborted, whose exit closes the socket too.
                             sock_board.Shutdown(SocketShutdown.Both);
                             sock_board.Close();
+                            sock_rec_thread.Abort();
                             // Both are nulled so that the null checks in SendData report "no
                             // connection".
                             sock_board = null;
