@@ -13,7 +13,6 @@ namespace GalbeRex.Model.ECOMonitor.MessageBody
         {
             BaseData = body;
             HardwareMessageCommand = (HardwareMessageCommandEnum)body[0];
-            ResponseMessage = string.Format("设备通知，子指令为{0}。", body[0]);
         }
     }
 }
