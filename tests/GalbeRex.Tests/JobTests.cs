@@ -257,7 +257,7 @@ namespace GalbeRex.Tests
             board.WaitLog("网口配置信息设置成功。");
 
             board.Click("btnRunDebug_UART");
-            board.WaitLog("已断开与设备的连接。");
+            board.WaitLog("已断开与设备的连接。", 2);
             board.ConnectSerial();
             Assert.Equal("192.168.3.7", board.Text("tb_device_ip"));
             Assert.Equal("192.168.3.1", board.Text("tb_device_gateway"));
