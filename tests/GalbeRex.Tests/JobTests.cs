@@ -189,7 +189,7 @@ namespace GalbeRex.Tests
             board.WaitLog("所有通道重启成功");
 
             for (int channel = 1; channel <= 20; channel++) board.Type("unplug " + channel);
-            board.WaitDeviceData();
+            board.WaitLog("检测到通道20主板被拔出，通道正在关机...");
             board.WaitDeviceData();
             board.Click("btn_reboot_channel_all");
             board.WaitLog("当前所有的通道都没有主板，结束重启操作。");
