@@ -191,10 +191,8 @@ namespace GalbeRex.Tests
             lock (stubLines) return stubLines.Any(line => line.Contains(text));
         }
 
-        public string StubLine(string start)
-        {
-            lock (stubLines) return stubLines.LastOrDefault(line => line.StartsWith(start));
-        }
+        /// <summary>Waits for the board stand-in to print this line.</summary>
+        public void WaitStub(string line) => Until(() => { lock (stubLines) return stubLines.Contains(line); }, "the stand-in's line " + line);
 
         public static void Until(Func<bool> condition, string what, int seconds = 15)
         {

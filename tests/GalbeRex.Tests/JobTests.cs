@@ -135,7 +135,7 @@ namespace GalbeRex.Tests
             board.ConnectNet();
             board.Click("rbtn_otg_channel_05");
             board.WaitLog("通道05工作模式切换成功。");
-            Assert.Equal("-> SetOneCHMode 00 00 04 02", board.StubLine("-> SetOneCHMode"));
+            board.WaitStub("-> SetOneCHMode 00 00 04 02");
 
             board.Click("rbtn_hub_channel_04");
             board.WaitLog("通道04无主板，接入主板之后将切换到目标工作模式。");
@@ -201,7 +201,7 @@ namespace GalbeRex.Tests
             board.ConnectNet();
             board.Click("rbtn_channel_default_otg");
             board.WaitLog("通道默认工作方式设置成功。");
-            Assert.Equal("<- SetCHMode 02", board.StubLine("<- SetCHMode"));
+            board.WaitStub("<- SetCHMode 02");
         }
 
         [Fact]
@@ -210,7 +210,7 @@ namespace GalbeRex.Tests
             board.ConnectNet();
             board.Click("rbtn_fan_speed_low");
             board.WaitLog("风扇风速设置成功。");
-            Assert.Equal("<- SetFANMode 01", board.StubLine("<- SetFANMode"));
+            board.WaitStub("<- SetFANMode 01");
         }
 
         [Fact]
@@ -293,7 +293,7 @@ namespace GalbeRex.Tests
             board.WaitLog("升级文件下发完毕");
             board.WaitLog("固件更新成功...");
             string crc = SysaVel.Util.CRC.GetCRC16(image).Replace(" ", "");
-            Assert.Equal("firmware received: 1000 bytes, CRC16 " + crc, board.StubLine("firmware received"));
+            board.WaitStub("firmware received: 1000 bytes, CRC16 " + crc);
         }
 
         [Fact]
