@@ -89,7 +89,7 @@ namespace GalbeRex.Tests
             Until(() => Get<int>("is_connect") == 0, "the disconnect");
             StopBoard();
             StartBoard();
-            Ui(() => Control<TextBox>("txtBox").Clear());
+            Ui(() => Get<TextBox>("txtBox").Clear());
         }
 
         public void ConnectSerial()
@@ -97,9 +97,9 @@ namespace GalbeRex.Tests
             int connected = Count(Log, "获取设备信息成功...");
             Ui(() =>
             {
-                Control<TabControl>("tabControl_Connect").SelectedTab = Control<TabPage>("tabPage_UART_Connect");
-                Control<Button>("btnReFresh").PerformClick();
-                Control<ComboBox>("cboSerialPort").SelectedItem = SerialPort;
+                Get<TabControl>("tabControl_Connect").SelectedTab = Get<TabPage>("tabPage_UART_Connect");
+                Get<Button>("btnReFresh").PerformClick();
+                Get<ComboBox>("cboSerialPort").SelectedItem = SerialPort;
             });
             Click("btnRunDebug_UART");
             WaitLog("获取设备信息成功...", connected + 1);
@@ -110,8 +110,8 @@ namespace GalbeRex.Tests
             int connected = Count(Log, "获取设备信息成功...");
             Ui(() =>
             {
-                Control<TabControl>("tabControl_Connect").SelectedTab = Control<TabPage>("tabPage_Net_Connect");
-                Control<TextBox>("tb_target_devIPAddress").Text = "127.0.0.1";
+                Get<TabControl>("tabControl_Connect").SelectedTab = Get<TabPage>("tabPage_Net_Connect");
+                Get<TextBox>("tb_target_devIPAddress").Text = "127.0.0.1";
             });
             Click("btnRunDebug_Net");
             WaitLog("获取设备信息成功...", connected + 1);
@@ -120,15 +120,13 @@ namespace GalbeRex.Tests
         /// <summary>Waits for the next DeviceData notice to be shown.</summary>
         public void WaitDeviceData()
         {
-            Ui(() => Control<ToolStripLabel>("toolStripLabel1").Text = "");
+            Ui(() => Get<ToolStripLabel>("toolStripLabel1").Text = "");
             Until(() => Text("toolStripLabel1").Contains("℃"), "a DeviceData notice");
         }
 
         public T Get<T>(string field) => (T)typeof(MainForm).GetField(field, Private).GetValue(Form);
 
         public void Set(string field, object value) => typeof(MainForm).GetField(field, Private).SetValue(Form, value);
-
-        public T Control<T>(string field) => Get<T>(field);
 
         public string Text(string control) => Ui(() => Get<object>(control) is ToolStripItem item ? item.Text : Get<Control>(control).Text);
 

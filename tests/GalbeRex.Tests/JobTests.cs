@@ -24,19 +24,17 @@ namespace GalbeRex.Tests
         [Fact]
         public void StartsAsleepWithTwentyChannelRows()
         {
-            var grid = board.Control<DataGridView>("dataGridView_channel");
+            var grid = board.Get<DataGridView>("dataGridView_channel");
             Assert.Equal(20, board.Ui(() => grid.Rows.Count));
             Assert.Equal("01", board.Ui(() => grid.Rows[0].Cells[0].Value));
             Assert.Equal("20", board.Ui(() => grid.Rows[19].Cells[0].Value));
-            Assert.False(board.Ui(() => board.Control<Panel>("panel_ch_control").Enabled));
-            Assert.True(board.Ui(() => board.Control<Button>("btnRunDebug_UART").Enabled && board.Control<Button>("btnRunDebug_Net").Enabled));
-            Assert.Equal("连接设备", board.Text("btnRunDebug_UART"));
+            AssertAsleep();
         }
 
         [Fact]
         public void ConnectsBySerial()
         {
-            board.Ui(() => board.Control<ComboBox>("cboSerialPort").SelectedIndex = -1);
+            board.Ui(() => board.Get<ComboBox>("cboSerialPort").SelectedIndex = -1);
             board.Click("btnRunDebug_UART");
             board.WaitLog("未扫描到该计算机的COM口");
 
@@ -48,16 +46,16 @@ namespace GalbeRex.Tests
             Assert.Equal("MAC：02-47-52-00-00-01", board.Text("toolStripLabel3"));
             Assert.Equal("1.002", board.Text("label_Version"));
             Assert.Equal("192.168.1.100", board.Text("tb_device_ip"));
-            Assert.True(board.Ui(() => board.Control<RadioButton>("rbtn_fan_speed_medium").Checked && board.Control<RadioButton>("rbtn_channel_default_hub").Checked));
-            Assert.True(board.Ui(() => board.Control<RadioButton>("rbtn_hub_channel_01").Font.Bold && board.Control<RadioButton>("rbtn_shutdown_channel_04").Font.Bold));
+            Assert.True(board.Ui(() => board.Get<RadioButton>("rbtn_fan_speed_medium").Checked && board.Get<RadioButton>("rbtn_channel_default_hub").Checked));
+            Assert.True(board.Ui(() => board.Get<RadioButton>("rbtn_hub_channel_01").Font.Bold && board.Get<RadioButton>("rbtn_shutdown_channel_04").Font.Bold));
         }
 
         [Fact]
         public void ListsTheSerialLine()
         {
-            board.Ui(() => board.Control<ComboBox>("cboSerialPort").Items.Clear());
+            board.Ui(() => board.Get<ComboBox>("cboSerialPort").Items.Clear());
             board.Click("btnReFresh");
-            Assert.Contains(Board.SerialPort, board.Ui(() => board.Control<ComboBox>("cboSerialPort").Items.Cast<string>().ToArray()));
+            Assert.Contains(Board.SerialPort, board.Ui(() => board.Get<ComboBox>("cboSerialPort").Items.Cast<string>().ToArray()));
         }
 
         [Fact]
@@ -75,12 +73,12 @@ namespace GalbeRex.Tests
         {
             board.Ui(() =>
             {
-                board.Control<TabControl>("tabControl_Connect").SelectedTab = board.Control<TabPage>("tabPage_Net_Connect");
-                board.Control<TextBox>("tb_target_devIPAddress").Text = "";
+                board.Get<TabControl>("tabControl_Connect").SelectedTab = board.Get<TabPage>("tabPage_Net_Connect");
+                board.Get<TextBox>("tb_target_devIPAddress").Text = "";
             });
             board.Click("btnRunDebug_Net");
             Assert.Equal("请填写IP地址！", board.CloseMessageBox());
-            board.Ui(() => board.Control<TextBox>("tb_target_devIPAddress").Text = "1.2.3");
+            board.Ui(() => board.Get<TextBox>("tb_target_devIPAddress").Text = "1.2.3");
             board.Click("btnRunDebug_Net");
             Assert.StartsWith("IP地址格式错误", board.CloseMessageBox());
 
@@ -89,7 +87,7 @@ namespace GalbeRex.Tests
             Assert.Equal("断开连接", board.Text("btnRunDebug_Net"));
             Assert.Equal("设备ID：20260801", board.Text("toolStripLabel4"));
             Assert.Equal("192.168.1.100", board.Text("tb_device_ip"));
-            Assert.True(board.Ui(() => board.Control<RadioButton>("rbtn_hub_channel_01").Font.Bold));
+            Assert.True(board.Ui(() => board.Get<RadioButton>("rbtn_hub_channel_01").Font.Bold));
         }
 
         [Fact]
@@ -107,7 +105,7 @@ namespace GalbeRex.Tests
         {
             board.ConnectNet();
             board.WaitDeviceData();
-            var grid = board.Control<DataGridView>("dataGridView_channel");
+            var grid = board.Get<DataGridView>("dataGridView_channel");
             Assert.Equal(Color.FromArgb(231, 252, 254).ToArgb(), board.Ui(() => grid.Rows[0].Cells[0].Style.BackColor.ToArgb()));
             Assert.Equal(Color.White.ToArgb(), board.Ui(() => grid.Rows[3].Cells[0].Style.BackColor.ToArgb()));
             Assert.Equal("300", board.Ui(() => grid.Rows[0].Cells[1].Value));
@@ -142,11 +140,11 @@ namespace GalbeRex.Tests
 
             board.Ui(() =>
             {
-                board.Control<RadioButton>("rbtn_otg_channel_06").PerformClick();
-                board.Control<RadioButton>("rbtn_otg_channel_07").PerformClick();
+                board.Get<RadioButton>("rbtn_otg_channel_06").PerformClick();
+                board.Get<RadioButton>("rbtn_otg_channel_07").PerformClick();
             });
             board.WaitLog("当前有通道正在进行模式切换，请稍后再试。");
-            Assert.True(board.Ui(() => board.Control<RadioButton>("rbtn_hub_channel_07").Checked));
+            Assert.True(board.Ui(() => board.Get<RadioButton>("rbtn_hub_channel_07").Checked));
         }
 
         [Fact]
@@ -155,7 +153,7 @@ namespace GalbeRex.Tests
             board.ConnectNet();
             board.Click("btn_otg_channel_all");
             board.WaitLog("所有通道的工作模式设置成功。");
-            Assert.True(board.Ui(() => board.Control<RadioButton>("rbtn_otg_channel_01").Checked && board.Control<RadioButton>("rbtn_otg_channel_20").Checked));
+            Assert.True(board.Ui(() => board.Get<RadioButton>("rbtn_otg_channel_01").Checked && board.Get<RadioButton>("rbtn_otg_channel_20").Checked));
             Assert.Equal(new byte[20].Select(b => (byte)2), board.Get<byte[]>("channel_status"));
 
             board.Click("btn_hub_channel_all");
@@ -223,7 +221,7 @@ namespace GalbeRex.Tests
             board.WaitLog("已断开与设备的连接。");
 
             board.ConnectSerial();
-            Assert.True(board.Ui(() => board.Control<RadioButton>("rbtn_select_5V").Checked));
+            Assert.True(board.Ui(() => board.Get<RadioButton>("rbtn_select_5V").Checked));
             Assert.Equal(1, Board.Count(board.Log, "正在设置主板供电..."));
         }
 
@@ -231,7 +229,7 @@ namespace GalbeRex.Tests
         public void SetsTheNetworkSettings()
         {
             board.ConnectNet();
-            board.Ui(() => board.Control<TabControl>("tabControl1").SelectedTab = board.Control<TabPage>("tabPage2"));
+            board.Ui(() => board.Get<TabControl>("tabControl1").SelectedTab = board.Get<TabPage>("tabPage2"));
             board.Click("btn_Set_Device_NetMsg");
             Assert.Equal("仅能在“串口连接”下进行配置！", board.CloseMessageBox());
             board.Click("btnRunDebug_Net");
@@ -240,19 +238,19 @@ namespace GalbeRex.Tests
             board.ConnectSerial();
             board.Ui(() =>
             {
-                board.Control<TabControl>("tabControl1").SelectedTab = board.Control<TabPage>("tabPage2");
-                board.Control<TextBox>("tb_device_ip").Text = "";
+                board.Get<TabControl>("tabControl1").SelectedTab = board.Get<TabPage>("tabPage2");
+                board.Get<TextBox>("tb_device_ip").Text = "";
             });
             board.Click("btn_Set_Device_NetMsg");
             Assert.Equal("请填写IP地址！", board.CloseMessageBox());
             board.Ui(() =>
             {
-                board.Control<TextBox>("tb_device_ip").Text = "192.168.3.7";
-                board.Control<TextBox>("tb_device_gateway").Text = "192.168.3";
+                board.Get<TextBox>("tb_device_ip").Text = "192.168.3.7";
+                board.Get<TextBox>("tb_device_gateway").Text = "192.168.3";
             });
             board.Click("btn_Set_Device_NetMsg");
             Assert.Equal("网关址格式错误，请正确填写网关地址！", board.CloseMessageBox());
-            board.Ui(() => board.Control<TextBox>("tb_device_gateway").Text = "192.168.3.1");
+            board.Ui(() => board.Get<TextBox>("tb_device_gateway").Text = "192.168.3.1");
             board.Click("btn_Set_Device_NetMsg");
             board.WaitLog("网口配置信息设置成功。");
 
@@ -274,14 +272,14 @@ namespace GalbeRex.Tests
             File.WriteAllBytes(Path.Combine(folder, "XXX.bin"), image);
 
             board.ConnectNet();
-            board.Ui(() => board.Control<TabControl>("tabControl1").SelectedTab = board.Control<TabPage>("tabPage3"));
+            board.Ui(() => board.Get<TabControl>("tabControl1").SelectedTab = board.Get<TabPage>("tabPage3"));
             board.Click("btn_LoadUpdateFile");
             Assert.Equal("仅能在“串口连接”下进行升级！", board.CloseMessageBox());
             board.Click("btnRunDebug_Net");
             board.WaitLog("已断开与设备的连接。");
 
             board.ConnectSerial();
-            board.Ui(() => board.Control<TabControl>("tabControl1").SelectedTab = board.Control<TabPage>("tabPage3"));
+            board.Ui(() => board.Get<TabControl>("tabControl1").SelectedTab = board.Get<TabPage>("tabPage3"));
             board.Click("btn_LoadUpdateFile");
             board.ChooseFile(Path.Combine(folder, "XXX.bin"));
             board.WaitLog("所选固件无法识别版本号，请根据规范命名。例如：XXX_0.001.bin");
@@ -302,7 +300,7 @@ namespace GalbeRex.Tests
             board.ConnectSerial();
             board.Type("key 2");
             board.WaitLog("通过按键切换通道工作模式成功。");
-            Assert.True(board.Ui(() => board.Control<RadioButton>("rbtn_otg_channel_01").Checked && board.Control<RadioButton>("rbtn_otg_channel_20").Checked));
+            Assert.True(board.Ui(() => board.Get<RadioButton>("rbtn_otg_channel_01").Checked && board.Get<RadioButton>("rbtn_otg_channel_20").Checked));
 
             board.Type("notice SystemError");
             board.WaitLog("请下载固件...");
@@ -322,7 +320,7 @@ namespace GalbeRex.Tests
         [Fact]
         public void HidesAndShowsTheSidePanel()
         {
-            var button = board.Control<ToolStripButton>("toolStripButton1");
+            var button = board.Get<ToolStripButton>("toolStripButton1");
             Image shown = board.Ui(() => button.Image);
             board.Click("toolStripButton1");
             Assert.Equal(428, board.Ui(() => board.Form.Width));
@@ -336,9 +334,7 @@ namespace GalbeRex.Tests
         [Fact]
         public void ClearsTheLog()
         {
-            board.Ui(() => board.Control<ComboBox>("cboSerialPort").SelectedIndex = -1);
-            board.Click("btnRunDebug_UART");
-            board.WaitLog("未扫描到该计算机的COM口");
+            board.Ui(() => Util.UIHelper.WriteRemark(board.Get<TextBox>("txtBox"), "日志"));
             board.Click("btn_CleartxtBox");
             Assert.Equal("", board.Log);
         }
@@ -346,8 +342,8 @@ namespace GalbeRex.Tests
         void AssertAsleep()
         {
             Assert.Equal(0, board.Get<int>("is_connect"));
-            Assert.False(board.Ui(() => board.Control<Panel>("panel_ch_control").Enabled));
-            Assert.True(board.Ui(() => board.Control<Button>("btnRunDebug_UART").Enabled && board.Control<Button>("btnRunDebug_Net").Enabled));
+            Assert.False(board.Ui(() => board.Get<Panel>("panel_ch_control").Enabled));
+            Assert.True(board.Ui(() => board.Get<Button>("btnRunDebug_UART").Enabled && board.Get<Button>("btnRunDebug_Net").Enabled));
             Assert.Equal("连接设备", board.Text("btnRunDebug_UART"));
             Assert.Equal("连接设备", board.Text("btnRunDebug_Net"));
         }
