@@ -129,6 +129,17 @@ namespace GalbeRex
             set_channel_rbtn_status(rbtn_hub_channel[channel], rbtn_otg_channel[channel], rbtn_shutdown_channel[channel], mode);
         }
 
+        /// <summary>
+        /// 设备拒绝切换时，所有通道的工作UI恢复为保存的工作模式
+        /// </summary>
+        private void refresh_all_channel_mode()
+        {
+            for (byte i = 0; i < 20; i++)
+            {
+                refresh_channel_mode(i, channel_status[i]);
+            }
+        }
+
 
         /// <summary>
         /// 设置单通道指定模式
@@ -169,7 +180,8 @@ namespace GalbeRex
                 if (rbtn_SendSetCHModeMsg(channel, send_mode))
                 {
                     // The new mode is shown in bold as soon as the request is sent, before the
-                    // device confirms it.
+                    // device confirms it. A reply with a failed response code redraws it from
+                    // channel_status.
                     if (send_mode == 1)
                         rbtn_set(rbtn_hub_channel[channel], true, rbtn_otg_channel[channel], false, rbtn_shutdown_channel[channel], false);
                     else if (send_mode == 2)
@@ -635,11 +647,16 @@ namespace GalbeRex
                         if (serialPortMessage.MessageBody is SystemSetupBody body && ParentCommand == 1)//系统配置响应
                         {
                             // A failed setup reply logs the device's message and clears the busy
-                            // flag, so the user can try again.
+                            // flag, so the user can try again. A refused channel switch also
+                            // redraws the channels' buttons from their saved modes.
                             if (body.ResponseCode != ResponseCodeEnum.Success)
                             {
                                 UIHelper.WriteRemark(txtBox, serialPortMessage.MessageBody.ResponseMessage);
                                 this.flag_device_setting = false;
+                                if (body.SubCommand == (int)SystemSetupCommandEnum.SetOneCHMode)
+                                {
+                                    refresh_all_channel_mode();
+                                }
                                 continue;
                             }
 

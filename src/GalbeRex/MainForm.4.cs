@@ -42,12 +42,17 @@ namespace GalbeRex
                 if (systemSetupBody != null && is_response == 0x01)
                 {
                     Console.WriteLine("接收" + e.DataRecv.Length + "Byte数据:" + BitConverter.ToString(e.DataRecv));
-                    // A failed response code ends the pending setting here. The sub-command
+                    // A failed response code ends the pending setting here, and a refused channel
+                    // switch redraws the channels' buttons from their saved modes. The sub-command
                     // handlers below only ever run for successful replies.
                     if (systemSetupBody.ResponseCode != ResponseCodeEnum.Success)
                     {
                         UIHelper.WriteRemark(txtBox, RecvMsg.MessageBody.ResponseMessage);
                         flag_device_setting = false;
+                        if (systemSetupBody.SubCommand == (int)SystemSetupCommandEnum.SetOneCHMode)
+                        {
+                            refresh_all_channel_mode();
+                        }
                         return;
                     }
 

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using GalbeRex.Model.ECOMonitor;
 using GalbeRex.Model.ECOMonitor.Enum;
 using GalbeRex.Model.ECOMonitor.MessageBody;
@@ -74,6 +75,16 @@ namespace GalbeRex.Tests
             Receive(Reply(SystemSetupCommandEnum.SetDCDC, 1));
             Assert.Contains("设备响应失败，子指令为10，响应码为1。", board.Log);
             Assert.False(board.Get<bool>("flag_device_setting"));
+
+            // A refused channel switch puts the channel's buttons back on its saved mode.
+            board.ConnectNet();
+            Assert.True(board.Ui(() =>
+            {
+                board.Get<RadioButton>("rbtn_otg_channel_05").PerformClick();
+                Receive(Reply(SystemSetupCommandEnum.SetOneCHMode, 1));
+                var hub = board.Get<RadioButton>("rbtn_hub_channel_05");
+                return hub.Checked && hub.Font.Bold && !board.Get<RadioButton>("rbtn_otg_channel_05").Font.Bold;
+            }));
         }
     }
 }
