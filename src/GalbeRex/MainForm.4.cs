@@ -383,8 +383,8 @@ namespace GalbeRex
         }
         /// <summary>
         /// When is_connect is true, this opens the selected COM port at 115200 baud, 8 data bits,
-        /// no parity, 1 stop bit. When false, it closes the port. It returns false only when no
-        /// port is selected or an exception occurs.
+        /// no parity, 1 stop bit. When false, it closes the port. It returns false when no port is
+        /// selected, the port fails to open or an exception occurs.
         /// </summary>
         private bool SerialPortConn_Click(bool is_connect)
         {
@@ -398,6 +398,11 @@ namespace GalbeRex
                         return false;
                     }
 
+                    //上一次打开的串口没有等到设备回应，先关闭它
+                    if (comPort != null && comPort.IsOpen)
+                    {
+                        comPort.ClosePort();
+                    }
                     comPort = new SerialPortUtil();
                     comPort.PortName = cboSerialPort.SelectedItem.ToString();
                     comPort.BaudRate = BaudRatesEnum.BaudRate_115200;
@@ -407,15 +412,14 @@ namespace GalbeRex
 
                     string mess = comPort.OpenPort();
                     // The receive and error handlers are attached only when OpenPort returns this
-                    // exact text. Even so, true is returned for any non-throwing result, so a port
-                    // that failed to open still lets the caller go on.
+                    // exact text, and only then may the caller go on.
                     if (mess == "串口已打开")
                     {
                         comPort.DataReceived += new SerialPortUtil.DataReceivedEventHandler(comPort_DataReceived);
                         comPort.Error += new System.IO.Ports.SerialErrorReceivedEventHandler(comPort_Error);
                     }
                     UIHelper.WriteRemark(txtBox, mess);
-                    return true;
+                    return mess == "串口已打开";
                 }
                 catch (Exception ex)
                 {

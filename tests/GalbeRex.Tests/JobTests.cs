@@ -38,7 +38,31 @@ namespace GalbeRex.Tests
             board.Click("btnRunDebug_UART");
             board.WaitLog("未扫描到该计算机的COM口");
 
-            board.ConnectSerial();
+            // A listed port that is gone when connect is pressed leaves the program disconnected.
+            board.Ui(() =>
+            {
+                board.Get<ComboBox>("cboSerialPort").Items.Add("/dev/ttyUSB8");
+                board.Get<ComboBox>("cboSerialPort").SelectedItem = "/dev/ttyUSB8";
+            });
+            board.Click("btnRunDebug_UART");
+            board.WaitLog("串口未打开，连接控制板失败。");
+            Assert.Equal(0, board.Get<int>("is_connect"));
+
+            // Connect pressed again before the board answers closes the port opened first.
+            board.Ui(() =>
+            {
+                board.Get<Button>("btnReFresh").PerformClick();
+                board.Get<ComboBox>("cboSerialPort").SelectedItem = Board.SerialPort;
+            });
+            var first = board.Ui(() =>
+            {
+                board.Get<Button>("btnRunDebug_UART").PerformClick();
+                var port = board.Get<Util.SerialPort.SerialPortUtil>("comPort");
+                board.Get<Button>("btnRunDebug_UART").PerformClick();
+                return port;
+            });
+            board.WaitLog("获取设备信息成功...");
+            Assert.False(first.IsOpen);
             Assert.Contains("串口已打开", board.Log);
             Assert.Contains("连接设备成功。", board.Log);
             Assert.Equal("断开连接", board.Text("btnRunDebug_UART"));
@@ -122,7 +146,11 @@ namespace GalbeRex.Tests
         public void DropsASilentBoard()
         {
             board.ConnectNet();
+            var receiver = board.Get<System.Threading.Thread>("sock_rec_thread");
             board.StopBoard();
+            // The board closing the link ends the receive thread before the watchdog drops it.
+            Board.Until(() => !receiver.IsAlive, "the receive thread's end");
+            Assert.DoesNotContain("控制板已断开。", board.Log);
             board.WaitLog("控制板已断开。");
             AssertAsleep();
         }
