@@ -12,28 +12,32 @@ namespace SysaVel.Util
         {
             // Append creates the file if it is absent and adds to the end otherwise; earlier
             // contents are never truncated.
-            FileStream stream = new FileStream(path, FileMode.Append);
-            //设置写入的值 开始位置 长度
-            stream.Write(context, 0, context.Length);
-            // The stream is not closed if Write throws, so the file handle stays open until
-            // collection.
-            stream.Flush();
-            stream.Close();
+            // using closes the stream even when Write or Flush throws, so the file is not left
+            // locked.
+            using (FileStream stream = new FileStream(path, FileMode.Append))
+            {
+                //设置写入的值 开始位置 长度
+                stream.Write(context, 0, context.Length);
+                stream.Flush();
+                stream.Close();
+            }
         }
         public static void Write(string path, string context)
         {
             // Append mode with WriteLine means each call adds one line at the end of the existing
             // file.
-            FileStream stream = new FileStream(path, FileMode.Append);
-            var sw = new StreamWriter(stream);
-            //写入一个换行
-            sw.WriteLine(context);
-            //清空当前流的缓冲区
-            sw.Flush();
-            // Closing the writer also closes the underlying stream, so the next Close has nothing
-            // left to release.
-            sw.Close();
-            stream.Close();
+            using (FileStream stream = new FileStream(path, FileMode.Append))
+            using (var sw = new StreamWriter(stream))
+            {
+                //写入一个换行
+                sw.WriteLine(context);
+                //清空当前流的缓冲区
+                sw.Flush();
+                // Closing the writer also closes the underlying stream, so the next Close has nothing
+                // left to release.
+                sw.Close();
+                stream.Close();
+            }
         }
 
         /// <param name="path"> 文件路径</param>
@@ -46,14 +50,16 @@ namespace SysaVel.Util
 
             // Create truncates an existing file, so unlike the other overloads this one replaces
             // earlier contents.
-            FileStream stream = new FileStream(path + @"\" + fileName, FileMode.Create);
-            var sw = new StreamWriter(stream);
-            //写入一个换行
-            sw.WriteLine(context);
-            //清空当前流的缓冲区
-            sw.Flush();
-            sw.Close();
-            stream.Close();
+            using (FileStream stream = new FileStream(path + @"\" + fileName, FileMode.Create))
+            using (var sw = new StreamWriter(stream))
+            {
+                //写入一个换行
+                sw.WriteLine(context);
+                //清空当前流的缓冲区
+                sw.Flush();
+                sw.Close();
+                stream.Close();
+            }
         }
     }
 }
