@@ -19,7 +19,6 @@ namespace SysaVel.Util
                 //设置写入的值 开始位置 长度
                 stream.Write(context, 0, context.Length);
                 stream.Flush();
-                stream.Close();
             }
         }
         public static void Write(string path, string context)
@@ -33,10 +32,6 @@ namespace SysaVel.Util
                 sw.WriteLine(context);
                 //清空当前流的缓冲区
                 sw.Flush();
-                // Closing the writer also closes the underlying stream, so the next Close has nothing
-                // left to release.
-                sw.Close();
-                stream.Close();
             }
         }
 
@@ -57,8 +52,6 @@ namespace SysaVel.Util
                 sw.WriteLine(context);
                 //清空当前流的缓冲区
                 sw.Flush();
-                sw.Close();
-                stream.Close();
             }
         }
     }
