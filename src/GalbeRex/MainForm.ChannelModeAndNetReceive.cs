@@ -97,15 +97,15 @@ namespace GalbeRex
             // Any mode other than 0, 1 or 2 leaves both the checked state and the fonts unchanged.
             switch (mode)
             {
-                case 1:
+                case channel_mode_hub:
                     temp_rbtn_hub.Checked = true;
                     rbtn_set(temp_rbtn_hub, true, temp_rbtn_otg, false, temp_rbtn_shutdown, false);
                     break;
-                case 2:
+                case channel_mode_otg:
                     temp_rbtn_otg.Checked = true;
                     rbtn_set(temp_rbtn_hub, false, temp_rbtn_otg, true, temp_rbtn_shutdown, false);
                     break;
-                case 0:
+                case channel_mode_shutdown:
                     temp_rbtn_shutdown.Checked = true;
                     rbtn_set(temp_rbtn_hub, false, temp_rbtn_otg,false , temp_rbtn_shutdown, true);
                     break;
@@ -153,7 +153,7 @@ namespace GalbeRex
             byte temp_status = channel_status[channel];//保存之前该通道的状态
 
             //判断发送指令是否正常
-            if (send_mode != 2 && send_mode != 1 && send_mode != 0)
+            if (send_mode != channel_mode_otg && send_mode != channel_mode_hub && send_mode != channel_mode_shutdown)
             {
                 return;
             }
@@ -182,9 +182,9 @@ namespace GalbeRex
                     // The new mode is shown in bold as soon as the request is sent, before the
                     // device confirms it. A reply with a failed response code redraws it from
                     // channel_status.
-                    if (send_mode == 1)
+                    if (send_mode == channel_mode_hub)
                         rbtn_set(rbtn_hub_channel[channel], true, rbtn_otg_channel[channel], false, rbtn_shutdown_channel[channel], false);
-                    else if (send_mode == 2)
+                    else if (send_mode == channel_mode_otg)
                         rbtn_set(rbtn_hub_channel[channel], false, rbtn_otg_channel[channel], true, rbtn_shutdown_channel[channel], false);
                     else
                         rbtn_set(rbtn_hub_channel[channel], false, rbtn_otg_channel[channel], false, rbtn_shutdown_channel[channel], true);
@@ -220,302 +220,302 @@ namespace GalbeRex
         /// </summary>
         private void rbtn_hub_channel_01_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 0);
+            set_channel_mode_once(channel_mode_hub, channel_01);
         }
 
         private void rbtn_otg_channel_01_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 0);
+            set_channel_mode_once(channel_mode_otg, channel_01);
         }
 
         private void rbtn_shutdown_channel_01_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 0);
+            set_channel_mode_once(channel_mode_shutdown, channel_01);
         }
 
         private void rbtn_hub_channel_02_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 1);
+            set_channel_mode_once(channel_mode_hub, channel_02);
         }
 
         private void rbtn_otg_channel_02_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 1);
+            set_channel_mode_once(channel_mode_otg, channel_02);
         }
 
         private void rbtn_shutdown_channel_02_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 1);
+            set_channel_mode_once(channel_mode_shutdown, channel_02);
         }
 
         private void rbtn_hub_channel_03_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 2);
+            set_channel_mode_once(channel_mode_hub, channel_03);
         }
 
         private void rbtn_otg_channel_03_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 2);
+            set_channel_mode_once(channel_mode_otg, channel_03);
         }
 
         private void rbtn_shutdown_channel_03_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 2);
+            set_channel_mode_once(channel_mode_shutdown, channel_03);
         }
 
         private void rbtn_hub_channel_04_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 3);
+            set_channel_mode_once(channel_mode_hub, channel_04);
         }
 
         private void rbtn_otg_channel_04_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 3);
+            set_channel_mode_once(channel_mode_otg, channel_04);
         }
 
         private void rbtn_shutdown_channel_04_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 3);
+            set_channel_mode_once(channel_mode_shutdown, channel_04);
         }
 
         private void rbtn_hub_channel_05_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 4);
+            set_channel_mode_once(channel_mode_hub, channel_05);
         }
 
         private void rbtn_otg_channel_05_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 4);
+            set_channel_mode_once(channel_mode_otg, channel_05);
         }
 
         private void rbtn_shutdown_channel_05_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 4);
+            set_channel_mode_once(channel_mode_shutdown, channel_05);
         }
 
         private void rbtn_hub_channel_06_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 5);
+            set_channel_mode_once(channel_mode_hub, channel_06);
         }
 
         private void rbtn_otg_channel_06_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 5);
+            set_channel_mode_once(channel_mode_otg, channel_06);
         }
 
         private void rbtn_shutdown_channel_06_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 5);
+            set_channel_mode_once(channel_mode_shutdown, channel_06);
         }
 
         private void rbtn_hub_channel_07_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 6);
+            set_channel_mode_once(channel_mode_hub, channel_07);
         }
 
         private void rbtn_otg_channel_07_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 6);
+            set_channel_mode_once(channel_mode_otg, channel_07);
         }
 
         private void rbtn_shutdown_channel_07_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 6);
+            set_channel_mode_once(channel_mode_shutdown, channel_07);
         }
 
         private void rbtn_hub_channel_08_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 7);
+            set_channel_mode_once(channel_mode_hub, channel_08);
         }
 
         private void rbtn_otg_channel_08_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 7);
+            set_channel_mode_once(channel_mode_otg, channel_08);
         }
 
         private void rbtn_shutdown_channel_08_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 7);
+            set_channel_mode_once(channel_mode_shutdown, channel_08);
         }
 
         private void rbtn_hub_channel_09_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 8);
+            set_channel_mode_once(channel_mode_hub, channel_09);
         }
 
         private void rbtn_otg_channel_09_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 8);
+            set_channel_mode_once(channel_mode_otg, channel_09);
         }
 
         private void rbtn_shutdown_channel_09_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 8);
+            set_channel_mode_once(channel_mode_shutdown, channel_09);
         }
 
         private void rbtn_hub_channel_10_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 9);
+            set_channel_mode_once(channel_mode_hub, channel_10);
         }
 
         private void rbtn_otg_channel_10_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 9);
+            set_channel_mode_once(channel_mode_otg, channel_10);
         }
 
         private void rbtn_shutdown_channel_10_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 9);
+            set_channel_mode_once(channel_mode_shutdown, channel_10);
         }
 
         private void rbtn_hub_channel_11_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 10);
+            set_channel_mode_once(channel_mode_hub, channel_11);
         }
 
         private void rbtn_otg_channel_11_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 10);
+            set_channel_mode_once(channel_mode_otg, channel_11);
         }
 
         private void rbtn_shutdown_channel_11_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 10);
+            set_channel_mode_once(channel_mode_shutdown, channel_11);
         }
 
         private void rbtn_hub_channel_12_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 11);
+            set_channel_mode_once(channel_mode_hub, channel_12);
         }
 
         private void rbtn_otg_channel_12_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 11);
+            set_channel_mode_once(channel_mode_otg, channel_12);
         }
 
         private void rbtn_shutdown_channel_12_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 11);
+            set_channel_mode_once(channel_mode_shutdown, channel_12);
         }
 
         private void rbtn_hub_channel_13_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 12);
+            set_channel_mode_once(channel_mode_hub, channel_13);
         }
 
         private void rbtn_otg_channel_13_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 12);
+            set_channel_mode_once(channel_mode_otg, channel_13);
         }
 
         private void rbtn_shutdown_channel_13_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 12);
+            set_channel_mode_once(channel_mode_shutdown, channel_13);
         }
 
         private void rbtn_hub_channel_14_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 13);
+            set_channel_mode_once(channel_mode_hub, channel_14);
         }
 
         private void rbtn_otg_channel_14_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 13);
+            set_channel_mode_once(channel_mode_otg, channel_14);
         }
 
         private void rbtn_shutdown_channel_14_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 13);
+            set_channel_mode_once(channel_mode_shutdown, channel_14);
         }
 
         private void rbtn_hub_channel_15_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 14);
+            set_channel_mode_once(channel_mode_hub, channel_15);
         }
 
         private void rbtn_otg_channel_15_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 14);
+            set_channel_mode_once(channel_mode_otg, channel_15);
         }
 
         private void rbtn_shutdown_channel_15_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 14);
+            set_channel_mode_once(channel_mode_shutdown, channel_15);
         }
 
         private void rbtn_hub_channel_16_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 15);
+            set_channel_mode_once(channel_mode_hub, channel_16);
         }
 
         private void rbtn_otg_channel_16_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 15);
+            set_channel_mode_once(channel_mode_otg, channel_16);
         }
 
         private void rbtn_shutdown_channel_16_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 15);
+            set_channel_mode_once(channel_mode_shutdown, channel_16);
         }
 
         private void rbtn_hub_channel_17_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 16);
+            set_channel_mode_once(channel_mode_hub, channel_17);
         }
 
         private void rbtn_otg_channel_17_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 16);
+            set_channel_mode_once(channel_mode_otg, channel_17);
         }
 
         private void rbtn_shutdown_channel_17_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 16);
+            set_channel_mode_once(channel_mode_shutdown, channel_17);
         }
 
         private void rbtn_hub_channel_18_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 17);
+            set_channel_mode_once(channel_mode_hub, channel_18);
         }
 
         private void rbtn_otg_channel_18_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 17);
+            set_channel_mode_once(channel_mode_otg, channel_18);
         }
 
         private void rbtn_shutdown_channel_18_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 17);
+            set_channel_mode_once(channel_mode_shutdown, channel_18);
         }
 
         private void rbtn_hub_channel_19_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 18);
+            set_channel_mode_once(channel_mode_hub, channel_19);
         }
 
         private void rbtn_otg_channel_19_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 18);
+            set_channel_mode_once(channel_mode_otg, channel_19);
         }
 
         private void rbtn_shutdown_channel_19_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 18);
+            set_channel_mode_once(channel_mode_shutdown, channel_19);
         }
 
         private void rbtn_hub_channel_20_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(1, 19);
+            set_channel_mode_once(channel_mode_hub, channel_20);
         }
 
         private void rbtn_otg_channel_20_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(2, 19);
+            set_channel_mode_once(channel_mode_otg, channel_20);
         }
 
         private void rbtn_shutdown_channel_20_Click(object sender, EventArgs e)
         {
-            set_channel_mode_once(0, 19);
+            set_channel_mode_once(channel_mode_shutdown, channel_20);
         }
 
         #endregion

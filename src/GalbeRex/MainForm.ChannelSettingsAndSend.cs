@@ -24,7 +24,7 @@ namespace GalbeRex
         /// </summary>
         private void rbtn_channel_default_mode_hub_Click(object sender, EventArgs e)
         {
-            if (channel_all_default_mode != 1)
+            if (channel_all_default_mode != channel_mode_hub)
             {
                 // A refused send puts the radio buttons back to the stored default so the UI never
                 // shows a mode the board did not accept.
@@ -37,12 +37,12 @@ namespace GalbeRex
 
                 SerialPortMessage messageSend = new SerialPortMessage();
                 byte[] data4 = new byte[1];
-                data4[0] = 0x01;
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x09, data4);
+                data4[0] = channel_mode_hub;
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetCHMode, data4);
                 SendData(messageSend.BaseData, string.Format("正在设置所有通道的默认开机工作模式"));
                 // Staged value; it becomes the default only once whatever handles the reply
                 // applies it.
-                channel_all_new_mode = 0x01;
+                channel_all_new_mode = channel_mode_hub;
                 // Blocks every further setting command through is_allow_to_send until the flag is
                 // cleared again.
                 flag_device_setting = true;
@@ -53,7 +53,7 @@ namespace GalbeRex
         /// </summary>
         private void rbtn_channel_default_mode_otg_Click(object sender, EventArgs e)
         {
-            if (channel_all_default_mode != 2)
+            if (channel_all_default_mode != channel_mode_otg)
             {
                 if (is_allow_to_send() != 0)
                 {
@@ -64,10 +64,10 @@ namespace GalbeRex
 
                 SerialPortMessage messageSend = new SerialPortMessage();
                 byte[] data4 = new byte[1];
-                data4[0] = 0x02;
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x09, data4);
+                data4[0] = channel_mode_otg;
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetCHMode, data4);
                 SendData(messageSend.BaseData, string.Format("正在设置所有通道的默认开机工作模式"));
-                channel_all_new_mode = 0x02;
+                channel_all_new_mode = channel_mode_otg;
                 flag_device_setting = true;
             }
         }
@@ -76,7 +76,7 @@ namespace GalbeRex
         /// </summary>
         private void rbtn_channel_default_mode_shutdown_Click(object sender, EventArgs e)
         {
-            if (channel_all_default_mode != 0)
+            if (channel_all_default_mode != channel_mode_shutdown)
             {
                 if (is_allow_to_send() != 0)
                 {
@@ -87,10 +87,10 @@ namespace GalbeRex
 
                 SerialPortMessage messageSend = new SerialPortMessage();
                 byte[] data4 = new byte[1];
-                data4[0] = 0x00;
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x09, data4);
+                data4[0] = channel_mode_shutdown;
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetCHMode, data4);
                 SendData(messageSend.BaseData, string.Format("正在设置所有通道的默认开机工作模式"));
-                channel_all_new_mode = 0x00;
+                channel_all_new_mode = channel_mode_shutdown;
                 flag_device_setting = true;
             }
         }
@@ -101,7 +101,7 @@ namespace GalbeRex
         /// </summary>
         private void rbtn_select_4V3_CheckedChanged(object sender, EventArgs e)
         {
-            if (default_dcdc_vbat != 1)
+            if (default_dcdc_vbat != dcdc_vbat_4V3)
             { 
                 // On refusal the radio buttons are restored from default_dcdc_vbat.
                 if (is_allow_to_send() != 0)
@@ -113,11 +113,11 @@ namespace GalbeRex
 
                 SerialPortMessage messageSend = new SerialPortMessage();
                 byte[] data4 = new byte[1];
-                data4[0] = 0x01;
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x0a, data4);
+                data4[0] = dcdc_vbat_4V3;
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetDCDC, data4);
                 SendData(messageSend.BaseData, string.Format("正在设置主板供电..."));
                 // Staged like channel_all_new_mode; default_dcdc_vbat is left untouched here.
-                new_dcdc_vbat = 0x01;
+                new_dcdc_vbat = dcdc_vbat_4V3;
                 flag_device_setting = true;
             }
         }
@@ -126,7 +126,7 @@ namespace GalbeRex
         /// </summary>
         private void rbtn_select_5V_CheckedChanged(object sender, EventArgs e)
         {
-            if (default_dcdc_vbat != 0x00)
+            if (default_dcdc_vbat != dcdc_vbat_5V)
             { 
                 if (is_allow_to_send() != 0)
                 {
@@ -137,10 +137,10 @@ namespace GalbeRex
 
                 SerialPortMessage messageSend = new SerialPortMessage();
                 byte[] data4 = new byte[1];
-                data4[0] = 0x00;
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x0a, data4);
+                data4[0] = dcdc_vbat_5V;
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetDCDC, data4);
                 SendData(messageSend.BaseData, string.Format("正在设置主板供电..."));
-                new_dcdc_vbat = 0x00;
+                new_dcdc_vbat = dcdc_vbat_5V;
                 flag_device_setting = true;
             }
         }
@@ -170,7 +170,7 @@ namespace GalbeRex
             int num_not_change_hub = 0;
             for (int i = 0; i < 20; i++)
             {
-                if (channel_status[i] != 0x01)
+                if (channel_status[i] != channel_mode_hub)
                 {
                     num_not_change_hub++;
                 }
@@ -187,13 +187,13 @@ namespace GalbeRex
                 //发送端口状态
                 byte[] data11 = new byte[21];
                 // The mode byte uses the same encoding as channel_status: 0 off, 1 hub, 2 OTG.
-                data11[0] = 0x01;
+                data11[0] = channel_mode_hub;
                 for (int i = 0; i < 20; i++)
                 {
                     data11[i + 1] = data8[i];
                 }
 
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x0F, data11);
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetAllCHMode, data11);
                 SendData(messageSend.BaseData, string.Format("正在设置所有通道的工作模式为HUB模式..."));
                 flag_device_setting = true;
             }
@@ -221,7 +221,7 @@ namespace GalbeRex
             int num_not_change_otg = 0;
             for (int i = 0; i < 20; i++)
             {
-                if (channel_status[i] != 0x02)
+                if (channel_status[i] != channel_mode_otg)
                 {
                     num_not_change_otg++;
                 }
@@ -236,13 +236,13 @@ namespace GalbeRex
                 SerialPortMessage messageSend = new SerialPortMessage();
                 //发送端口状态
                 byte[] data11 = new byte[21];
-                data11[0] = 0x02;
+                data11[0] = channel_mode_otg;
                 for (int i = 0; i < 20; i++)
                 {
                     data11[i + 1] = data8[i];
                 }
 
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x0F, data11);
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetAllCHMode, data11);
                 SendData(messageSend.BaseData, string.Format("正在设置所有通道的工作模式为OTG模式..."));
                 flag_device_setting = true;
             }
@@ -270,7 +270,7 @@ namespace GalbeRex
             int num_not_change_otg = 0;
             for (int i = 0; i < 20; i++)
             {
-                if (channel_status[i] != 0x00)
+                if (channel_status[i] != channel_mode_shutdown)
                 {
                     num_not_change_otg++;
                 }
@@ -285,13 +285,13 @@ namespace GalbeRex
                 SerialPortMessage messageSend = new SerialPortMessage();
                 //发送端口状态
                 byte[] data12 = new byte[21];
-                data12[0] = 0x00;
+                data12[0] = channel_mode_shutdown;
                 for (int i = 0; i < 20; i++)
                 {
                     data12[i + 1] = data8[i];
                 }
 
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x0F, data12);
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetAllCHMode, data12);
                 SendData(messageSend.BaseData, string.Format("正在关闭所有的通道..."));
                 flag_device_setting = true;
             }
@@ -331,7 +331,7 @@ namespace GalbeRex
                 int num_is_shutdown_mode = 0;
                 for (int i = 0; i < 20; i++)
                 {
-                    if (channel_status[i] != 0x00)
+                    if (channel_status[i] != channel_mode_shutdown)
                     {
                         num_is_shutdown_mode++;
                     }
@@ -351,7 +351,7 @@ namespace GalbeRex
                         data13[i] = data8[i];
                     }
 
-                    messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x11, data13);
+                    messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetAllCHReboot, data13);
                     SendData(messageSend.BaseData, string.Format("正在重启所有通道..."));
                     flag_device_setting = true;
                 }
@@ -369,15 +369,15 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(0) == false)
+            if (channel_reboot_check(channel_01) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
             // This must match the index passed to channel_reboot_check above.
-            data14[0] = 0x00;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_01;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道01..."));
             flag_device_setting = true;
         }
@@ -387,14 +387,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(1) == false)
+            if (channel_reboot_check(channel_02) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x01;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_02;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道02..."));
             flag_device_setting = true;
         }
@@ -404,14 +404,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(2) == false)
+            if (channel_reboot_check(channel_03) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x02;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_03;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道03..."));
             flag_device_setting = true;
         }
@@ -421,14 +421,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(3) == false)
+            if (channel_reboot_check(channel_04) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x03;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_04;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道04..."));
             flag_device_setting = true;
         }
@@ -438,14 +438,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(4) == false)
+            if (channel_reboot_check(channel_05) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x04;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_05;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道05..."));
             flag_device_setting = true;
         }
@@ -455,14 +455,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(5) == false)
+            if (channel_reboot_check(channel_06) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x05;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_06;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道06..."));
             flag_device_setting = true;
         }
@@ -472,14 +472,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(6) == false)
+            if (channel_reboot_check(channel_07) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x06;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_07;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道07..."));
             flag_device_setting = true;
         }
@@ -489,14 +489,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(7) == false)
+            if (channel_reboot_check(channel_08) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x07;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_08;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道08..."));
             flag_device_setting = true;
         }
@@ -506,14 +506,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(8) == false)
+            if (channel_reboot_check(channel_09) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x08;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_09;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道09..."));
             flag_device_setting = true;
         }
@@ -523,14 +523,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(9) == false)
+            if (channel_reboot_check(channel_10) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x09;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_10;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道10..."));
             flag_device_setting = true;
         }
@@ -540,14 +540,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(10) == false)
+            if (channel_reboot_check(channel_11) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x0A;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_11;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道11..."));
             flag_device_setting = true;
         }
@@ -557,14 +557,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(11) == false)
+            if (channel_reboot_check(channel_12) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x0B;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_12;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道12..."));
             flag_device_setting = true;
         }
@@ -574,14 +574,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(12) == false)
+            if (channel_reboot_check(channel_13) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x0C;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_13;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道13..."));
             flag_device_setting = true;
         }
@@ -591,14 +591,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(13) == false)
+            if (channel_reboot_check(channel_14) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x0D;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_14;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道14..."));
             flag_device_setting = true;
         }
@@ -608,14 +608,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(14) == false)
+            if (channel_reboot_check(channel_15) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x0E;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_15;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道15..."));
             flag_device_setting = true;
         }
@@ -625,14 +625,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(15) == false)
+            if (channel_reboot_check(channel_16) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x0F;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_16;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道16..."));
             flag_device_setting = true;
         }
@@ -642,14 +642,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(16) == false)
+            if (channel_reboot_check(channel_17) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x10;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_17;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道17..."));
             flag_device_setting = true;
         }
@@ -659,14 +659,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(17) == false)
+            if (channel_reboot_check(channel_18) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x11;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_18;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道18..."));
             flag_device_setting = true;
         }
@@ -676,14 +676,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(18) == false)
+            if (channel_reboot_check(channel_19) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x12;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_19;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道19..."));
             flag_device_setting = true;
         }
@@ -693,14 +693,14 @@ namespace GalbeRex
             { return; }
 
             //重启控制
-            if (channel_reboot_check(19) == false)
+            if (channel_reboot_check(channel_20) == false)
             { return; }
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
             byte[] data14 = new byte[1];
-            data14[0] = 0x13;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x10, data14);
+            data14[0] = channel_20;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
             SendData(messageSend.BaseData, string.Format("正在重启通道20..."));
             flag_device_setting = true;
 
@@ -715,7 +715,7 @@ namespace GalbeRex
             { return false; }
 
             //控制是否关机模式下重启
-            if (channel_status[channel] == 0x00)
+            if (channel_status[channel] == channel_mode_shutdown)
             {
                 // Prints a two-digit channel number: index 4 gives "05", index 19 gives "20".
                 UIHelper.WriteRemark(txtBox, string.Format("当前通道{0}{1}的工作模式是关机，无需重启。", (channel + 1) / 10, (channel + 1) % 10));

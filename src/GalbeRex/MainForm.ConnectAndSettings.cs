@@ -103,7 +103,7 @@ namespace GalbeRex
                                         }
 
                                         SerialPortMessage SendMsg = new SerialPortMessage();
-                                        SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x01, sendData);
+                                        SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SendUpdateFile, sendData);
 
                                         // The progress shows where this chunk starts, not where it
                                         // ends, so it never reaches 100%. For example, offset 1024
@@ -116,7 +116,7 @@ namespace GalbeRex
                                         byte[] sendData = new byte[1];
                                         sendData[0] = 0x02;
                                         SerialPortMessage SendMsg = new SerialPortMessage();
-                                        SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x01, sendData);
+                                        SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SendUpdateFile, sendData);
                                         SendData(SendMsg.BaseData, $"升级文件下发完毕，设备即将开始升级，注意设备升级开始之后，将断开与设备的通讯...");
                                         // The cursor goes back to normal only when the board
                                         // reports that all chunks are received. Any earlier
@@ -133,7 +133,7 @@ namespace GalbeRex
                                 this.btnRunDebug_UART.Text = "断开连接";
                                 //读取设备信息
                                 SerialPortMessage SendMsg = new SerialPortMessage();
-                                SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x07, null);
+                                SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.ReadSys, null);
                                 SendData(SendMsg.BaseData, "正在获取设备信息...");
                                 // The busy flag is set after the device-info request (0x07) goes
                                 // out. The connect reply therefore chains straight into a ReadSys
@@ -307,20 +307,20 @@ namespace GalbeRex
             {
                 if (ch_det[i] == 0x01)
                 {
-                    if (mode == 0x01)
+                    if (mode == channel_mode_hub)
                     {
                         rbtn_hub_channel[i].Checked = true;
-                        channel_status[i] = 0x01;
+                        channel_status[i] = channel_mode_hub;
                     }
-                    else if (mode == 0x02)
+                    else if (mode == channel_mode_otg)
                     {
                         rbtn_otg_channel[i].Checked = true;
-                        channel_status[i] = 0x02;
+                        channel_status[i] = channel_mode_otg;
                     }
                     else
                     {
                         rbtn_shutdown_channel[i].Checked = true;
-                        channel_status[i] = 0x00;
+                        channel_status[i] = channel_mode_shutdown;
                     }
                 }
             }
@@ -332,11 +332,11 @@ namespace GalbeRex
             {
                 if (ch_det[i] == 0x01)
                 {
-                    if (mode == 0x01)
+                    if (mode == channel_mode_hub)
                     {
                         rbtn_set(rbtn_hub_channel[i], true, rbtn_otg_channel[i], false, rbtn_shutdown_channel[i], false);
                     }
-                    else if (mode == 0x02)
+                    else if (mode == channel_mode_otg)
                     {
                         rbtn_set(rbtn_hub_channel[i], false, rbtn_otg_channel[i], true, rbtn_shutdown_channel[i], false);
                     }
@@ -495,19 +495,19 @@ namespace GalbeRex
 
                 // 1 marks a serial connection. The upload and network-settings actions check for
                 // this value, and the network path uses 2.
-                is_connect = 1;
+                is_connect = USB_CONNECT;
                 //request connect cmd
                 SerialPortMessage SendMsg = new SerialPortMessage();
                 // Request 0x02 asks the board to connect over serial. The board's RunUART reply is
                 // what actually changes the button text.
-                SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x02, null);
+                SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.RunUART, null);
                 SendData(SendMsg.BaseData, "正在通过串口请求连接设备...");
             }
             else if (btnRunDebug_UART.Text == "断开连接")
             {
                 //request disconnect cmd
                 SerialPortMessage SendMsg = new SerialPortMessage();
-                SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x03, null);
+                SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.ExitUART, null);
                 SendData(SendMsg.BaseData, "正在请求断开设备...");
             }
         }
@@ -535,13 +535,13 @@ namespace GalbeRex
 
                 try
                 {
-                    is_connect = 2;
+                    is_connect = NET_CONNECT;
                     // A newly created socket is never connected, so in practice only the else
                     // branch runs here.
                     if (sock_board.Connected)
                     {
                         SerialPortMessage SendMsg = new SerialPortMessage();
-                        SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x04, null);
+                        SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.IntoNET, null);
                         SendData(SendMsg.BaseData, "正在通过网口请求连接设备...");
                     }
                     else
@@ -558,7 +558,7 @@ namespace GalbeRex
                             // request 0x04 goes out, so the reply is not missed.
                             Thread.Sleep(500);
                             SerialPortMessage SendMsg = new SerialPortMessage();
-                            SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x04, null);
+                            SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.IntoNET, null);
                             SendData(SendMsg.BaseData, "正在通过网口请求连接设备...");
                         }
                         else
@@ -638,7 +638,7 @@ namespace GalbeRex
 
             // Firmware can only be uploaded over the serial link, so loading a file is refused on
             // the network link as well.
-            if (is_connect != 1)
+            if (is_connect != USB_CONNECT)
             {
                 System.Windows.Forms.MessageBox.Show("仅能在“串口连接”下进行升级！");
                 return;
@@ -702,7 +702,7 @@ namespace GalbeRex
         {
             try
             {
-                if (is_connect != 1)
+                if (is_connect != USB_CONNECT)
                 {
                     System.Windows.Forms.MessageBox.Show("仅能在“串口连接”下进行升级！");
                     return;
@@ -738,7 +738,7 @@ namespace GalbeRex
                 data[4] = (byte)((softStream.Length >> 0) & 0xFF);
 
                 SerialPortMessage SendMsg = new SerialPortMessage();
-                SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x01, data);
+                SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SendUpdateFile, data);
                 SendData(SendMsg.BaseData, "开始升级...");
 
             }
@@ -750,7 +750,7 @@ namespace GalbeRex
 
         private void btn_Set_Device_NetMsg_Click(object sender, EventArgs e)
         {
-            if (is_connect != 1)
+            if (is_connect != USB_CONNECT)
             {
                 System.Windows.Forms.MessageBox.Show("仅能在“串口连接”下进行配置！");
                 return;
@@ -840,7 +840,7 @@ namespace GalbeRex
             data[9] = gateway_data[1];
             data[10] = gateway_data[2];
             data[11] = gateway_data[3];
-            SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x0D, data);
+            SendMsg.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetNetMsg, data);
 
             SendData(SendMsg.BaseData, $"正在配置设备网口信息...");
             flag_device_setting = true;
@@ -850,7 +850,7 @@ namespace GalbeRex
 
         private void button1_Click(object sender, EventArgs e)
         {
-            if (is_connect != 1)
+            if (is_connect != USB_CONNECT)
             {
                 System.Windows.Forms.MessageBox.Show("仅能在“串口连接”下进行配置！");
                 return;
@@ -861,9 +861,9 @@ namespace GalbeRex
         {
             switch (fan_default_mode)
             {
-                case 0x01: rbtn_fan_speed_low.Checked = true; break;
-                case 0x02: rbtn_fan_speed_medium.Checked = true; break;
-                case 0x03: rbtn_fan_speed_high.Checked = true; break;
+                case fan_mode_low: rbtn_fan_speed_low.Checked = true; break;
+                case fan_mode_medium: rbtn_fan_speed_medium.Checked = true; break;
+                case fan_mode_high: rbtn_fan_speed_high.Checked = true; break;
                 default: break;
             }
         }
@@ -871,9 +871,9 @@ namespace GalbeRex
         {
             switch (channel_all_default_mode)
             {
-                case 0x01: rbtn_channel_default_hub.Checked = true; break;
-                case 0x02: rbtn_channel_default_otg.Checked = true; break;
-                case 0x00: rbtn_channel_default_shutdown.Checked = true; break;
+                case channel_mode_hub: rbtn_channel_default_hub.Checked = true; break;
+                case channel_mode_otg: rbtn_channel_default_otg.Checked = true; break;
+                case channel_mode_shutdown: rbtn_channel_default_shutdown.Checked = true; break;
                 default: break;
             }
         }
@@ -881,27 +881,27 @@ namespace GalbeRex
         {
             switch (default_dcdc_vbat)
             {
-                case 0x00: rbtn_select_5V.Checked = true; break;
-                case 0x01: rbtn_select_4V3.Checked = true; break;
+                case dcdc_vbat_5V: rbtn_select_5V.Checked = true; break;
+                case dcdc_vbat_4V3: rbtn_select_4V3.Checked = true; break;
                 default: break;
             }
         }
 
         private void rbtn_fan_speed_low_Click(object sender, EventArgs e)
         {
-            if (fan_default_mode != 0x01)
+            if (fan_default_mode != fan_mode_low)
             {
                 // If sending is not allowed, the radio buttons are set back to the last confirmed
                 // fan mode, so the UI does not show a speed the board never got.
                 if (is_allow_to_send() != 0) { refresh_fan_speed_mode(); UIHelper.WriteRemark(txtBox, "风扇转速设备失败，切换回原先状态。"); return; }
                 var serialPortMessage = new SerialPortMessage();
                 byte[] data = new byte[1];
-                data[0] = 0x01;
-                serialPortMessage.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x0B, data);
+                data[0] = fan_mode_low;
+                serialPortMessage.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetFANMode, data);
                 SendData(serialPortMessage.BaseData, $"正在设置新的风扇风速...");
                 // fan_new_mode holds the requested speed until the board replies. fan_default_mode
                 // stays as it is here, so a repeated click still sends again.
-                fan_new_mode = 0x01;
+                fan_new_mode = fan_mode_low;
                 flag_device_setting = true;
             }
 
@@ -909,34 +909,34 @@ namespace GalbeRex
 
         private void rbtn_fan_speed_medium_Click(object sender, EventArgs e)
         {
-            if (fan_default_mode != 0x02)
+            if (fan_default_mode != fan_mode_medium)
             {
                 // Same rollback as the low-speed handler: when sending is not allowed, the radio
                 // buttons go back to the confirmed mode.
                 if (is_allow_to_send() != 0) { refresh_fan_speed_mode(); UIHelper.WriteRemark(txtBox, "风扇转速设备失败，切换回原先状态。"); return; }
                 var serialPortMessage = new SerialPortMessage();
                 byte[] data = new byte[1];
-                data[0] = 0x02;
-                serialPortMessage.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x0B, data);
+                data[0] = fan_mode_medium;
+                serialPortMessage.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetFANMode, data);
                 SendData(serialPortMessage.BaseData, $"正在设置新的风扇风速...");
-                fan_new_mode = 0x02;
+                fan_new_mode = fan_mode_medium;
                 flag_device_setting = true;
             }
         }
 
         private void rbtn_fan_speed_high_Click(object sender, EventArgs e)
         {
-            if (fan_default_mode != 0x03)
+            if (fan_default_mode != fan_mode_high)
             {
                 // Same rollback as the low-speed handler: when sending is not allowed, the radio
                 // buttons go back to the confirmed mode.
                 if (is_allow_to_send() != 0) { refresh_fan_speed_mode(); UIHelper.WriteRemark(txtBox, "风扇转速设备失败，切换回原先状态。"); return; }
                 var serialPortMessage = new SerialPortMessage();
                 byte[] data = new byte[1];
-                data[0] = 0x03;
-                serialPortMessage.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, 0x0B, data);
+                data[0] = fan_mode_high;
+                serialPortMessage.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetFANMode, data);
                 SendData(serialPortMessage.BaseData, $"正在设置新的风扇风速...");
-                fan_new_mode = 0x03;
+                fan_new_mode = fan_mode_high;
                 flag_device_setting = true;
             }
         }

@@ -84,12 +84,10 @@ namespace GalbeRex
             rbtn_shutdown_channel.Add(13, rbtn_shutdown_channel_14);
             rbtn_shutdown_channel.Add(14, rbtn_shutdown_channel_15);
             rbtn_shutdown_channel.Add(15, rbtn_shutdown_channel_16);
-            // 0x10 to 0x13 equal 16 to 19, so the keys stay contiguous with the rows above. This
-            // maps to channels 17 to 20.
-            rbtn_shutdown_channel.Add(0x10, rbtn_shutdown_channel_17);
-            rbtn_shutdown_channel.Add(0x11, rbtn_shutdown_channel_18);
-            rbtn_shutdown_channel.Add(0x12, rbtn_shutdown_channel_19);
-            rbtn_shutdown_channel.Add(0x13, rbtn_shutdown_channel_20);
+            rbtn_shutdown_channel.Add(16, rbtn_shutdown_channel_17);
+            rbtn_shutdown_channel.Add(17, rbtn_shutdown_channel_18);
+            rbtn_shutdown_channel.Add(18, rbtn_shutdown_channel_19);
+            rbtn_shutdown_channel.Add(19, rbtn_shutdown_channel_20);
             // Starting in Sleep disables the device panels, enables the connect controls, and
             // resets every field to its defaults.
             this.SetTaskUI(TaskEnum.TaskStatusEnum.Sleep, TaskEnum.SubTaskStatusEnum.NoTask);
@@ -133,16 +131,14 @@ namespace GalbeRex
             this.tabPage2.Parent = (Control) this.tabControl1;
             this.label4.Text = "仅能在“串口连接”下进行升级。";
             this.label_Version.Text = "";
-            // Mode 3 and dcdc value 1 match the radio buttons checked just below: medium fan and
-            // 4.3V. Default and new values are kept equal so nothing reads as pending after a
-            // reset.
-            this.fan_default_mode = 3;
-            this.fan_new_mode = 3;
+            // Default and new values are kept equal so nothing reads as pending after a reset.
+            this.fan_default_mode = fan_mode_high;
+            this.fan_new_mode = fan_mode_high;
             this.is_show_current = false;
-            this.channel_all_default_mode = 0;
-            this.channel_all_new_mode = 0;
-            this.default_dcdc_vbat = 1;
-            this.new_dcdc_vbat = 1;
+            this.channel_all_default_mode = channel_mode_shutdown;
+            this.channel_all_new_mode = channel_mode_shutdown;
+            this.default_dcdc_vbat = dcdc_vbat_4V3;
+            this.new_dcdc_vbat = dcdc_vbat_4V3;
             this.rbtn_fan_speed_medium.Checked = true;
             this.rbtn_channel_default_hub.Checked = true;
             this.rbtn_select_4V3.Checked = true;
@@ -158,7 +154,7 @@ namespace GalbeRex
             }
             for (int k = 0; k < 20; k++)
             {
-                this.channel_status[k] = 0;
+                this.channel_status[k] = channel_mode_shutdown;
             }
             for (byte m = 0; m < 20; m++)
             {
@@ -206,13 +202,13 @@ namespace GalbeRex
                     this.tb_target_devIPAddress.Enabled = false;
                     this.panel_devmsg.Enabled = true;
                     this.panel_ch_control.Enabled = true;
-                    if (this.is_connect == 1)
+                    if (this.is_connect == USB_CONNECT)
                     {
                         this.btnRunDebug_UART.Enabled = true;
                         this.btnRunDebug_Net.Enabled = false;
                         return;
                     }
-                    if (this.is_connect == 2)
+                    if (this.is_connect == NET_CONNECT)
                     {
                         this.btnRunDebug_UART.Enabled = false;
                         this.btnRunDebug_Net.Enabled = true;
@@ -226,13 +222,13 @@ namespace GalbeRex
                     this.tb_target_devIPAddress.Enabled = false;
                     this.panel_devmsg.Enabled = true;
                     this.panel_ch_control.Enabled = true;
-                    if (this.is_connect == 1)
+                    if (this.is_connect == USB_CONNECT)
                     {
                         this.btnRunDebug_UART.Enabled = true;
                         this.btnRunDebug_Net.Enabled = false;
                         return;
                     }
-                    if (this.is_connect == 2)
+                    if (this.is_connect == NET_CONNECT)
                     {
                         this.btnRunDebug_UART.Enabled = false;
                         this.btnRunDebug_Net.Enabled = true;
@@ -321,7 +317,7 @@ namespace GalbeRex
 
         private void toolStripLable4_Click(object sender, EventArgs e)
         {
-            if (this.is_connect == 1 || this.is_connect == 2)
+            if (this.is_connect == USB_CONNECT || this.is_connect == NET_CONNECT)
             {
                 // Splits on the full-width colon that the label prefixes set in ResetAllStatus
                 // use, so strArray[1] is the text after "设备ID：". If the prefix changes to an ASCII
