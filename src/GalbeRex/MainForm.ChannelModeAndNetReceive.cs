@@ -544,7 +544,6 @@ namespace GalbeRex
                         temp.Close();
                         break;
                     }
-                    string tip = FormatHelper.ByteToHex(buffer, length);
                     // Mono's controls may only be updated on the UI thread, so the frame is
                     // parsed there.
                     this.BeginInvoke(new Action<byte[], int>(ReceiveMsg_Analyse), buffer, length);
@@ -660,8 +659,6 @@ namespace GalbeRex
                                 continue;
                             }
 
-                            //获得设备底层的子指令
-                            byte[] subCommand = body.BaseData;
                             // Each handler reads fixed offsets in BaseData (2, 3, 4). Those bytes
                             // come after the sub-command header in the body.
                             switch ((SystemSetupCommandEnum)(body.SubCommand))
@@ -738,9 +735,9 @@ namespace GalbeRex
                         }
 
                         //系统推送
-                        else if (serialPortMessage.MessageBody is HardwareMessageBody bodyy && ParentCommand == 0)
+                        else if (serialPortMessage.MessageBody is HardwareMessageBody hardwareBody && ParentCommand == 0)
                         {
-                            switch (bodyy.HardwareMessageCommand)
+                            switch (hardwareBody.HardwareMessageCommand)
                             {
                                 // Start-up notifications are accepted silently.
                                 case HardwareMessageCommandEnum.StartUpSucceed:
@@ -748,18 +745,18 @@ namespace GalbeRex
                                     break;
                                 case HardwareMessageCommandEnum.DeviceData:
                                     {
-                                        DeviceData_Analyse(bodyy.BaseData);
+                                        DeviceData_Analyse(hardwareBody.BaseData);
                                     }
                                     break;
 
                                 case HardwareMessageCommandEnum.ModeSwitch:
                                     {
-                                        ModeSwitch_Analyse(bodyy.BaseData);
+                                        ModeSwitch_Analyse(hardwareBody.BaseData);
                                     }
                                     break;
                                 // Unknown notification sub-commands are logged with their numeric
                                 // value.
-                                default: UIHelper.WriteRemark(txtBox, $"接收系统通知报文时发生异常，子指令为{(int)(bodyy.HardwareMessageCommand)}"); break;
+                                default: UIHelper.WriteRemark(txtBox, $"接收系统通知报文时发生异常，子指令为{(int)(hardwareBody.HardwareMessageCommand)}"); break;
                             }
                         }
                     }

@@ -36,9 +36,9 @@ namespace GalbeRex
                 }
 
                 SerialPortMessage messageSend = new SerialPortMessage();
-                byte[] data4 = new byte[1];
-                data4[0] = channel_mode_hub;
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetCHMode, data4);
+                byte[] data = new byte[1];
+                data[0] = channel_mode_hub;
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetCHMode, data);
                 SendData(messageSend.BaseData, string.Format("正在设置所有通道的默认开机工作模式"));
                 // Staged value; it becomes the default only once whatever handles the reply
                 // applies it.
@@ -63,9 +63,9 @@ namespace GalbeRex
                 }
 
                 SerialPortMessage messageSend = new SerialPortMessage();
-                byte[] data4 = new byte[1];
-                data4[0] = channel_mode_otg;
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetCHMode, data4);
+                byte[] data = new byte[1];
+                data[0] = channel_mode_otg;
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetCHMode, data);
                 SendData(messageSend.BaseData, string.Format("正在设置所有通道的默认开机工作模式"));
                 channel_all_new_mode = channel_mode_otg;
                 flag_device_setting = true;
@@ -86,9 +86,9 @@ namespace GalbeRex
                 }
 
                 SerialPortMessage messageSend = new SerialPortMessage();
-                byte[] data4 = new byte[1];
-                data4[0] = channel_mode_shutdown;
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetCHMode, data4);
+                byte[] data = new byte[1];
+                data[0] = channel_mode_shutdown;
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetCHMode, data);
                 SendData(messageSend.BaseData, string.Format("正在设置所有通道的默认开机工作模式"));
                 channel_all_new_mode = channel_mode_shutdown;
                 flag_device_setting = true;
@@ -112,9 +112,9 @@ namespace GalbeRex
                 }
 
                 SerialPortMessage messageSend = new SerialPortMessage();
-                byte[] data4 = new byte[1];
-                data4[0] = dcdc_vbat_4V3;
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetDCDC, data4);
+                byte[] data = new byte[1];
+                data[0] = dcdc_vbat_4V3;
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetDCDC, data);
                 SendData(messageSend.BaseData, string.Format("正在设置主板供电..."));
                 // Staged like channel_all_new_mode; default_dcdc_vbat is left untouched here.
                 new_dcdc_vbat = dcdc_vbat_4V3;
@@ -136,9 +136,9 @@ namespace GalbeRex
                 }
 
                 SerialPortMessage messageSend = new SerialPortMessage();
-                byte[] data4 = new byte[1];
-                data4[0] = dcdc_vbat_5V;
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetDCDC, data4);
+                byte[] data = new byte[1];
+                data[0] = dcdc_vbat_5V;
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetDCDC, data);
                 SendData(messageSend.BaseData, string.Format("正在设置主板供电..."));
                 new_dcdc_vbat = dcdc_vbat_5V;
                 flag_device_setting = true;
@@ -159,12 +159,12 @@ namespace GalbeRex
             //设置的内容：
             //old status-0；
             //new status-1；
-            byte[] data8 = new byte[20];
+            byte[] channel_data = new byte[20];
             // All per-channel bytes stay 0, which by the comment above means "old status" for
             // every index.
             for (int i = 0; i < 20; i++)
             {
-                data8[i] = 0x00;
+                channel_data[i] = 0x00;
             }
 
             int num_not_change_hub = 0;
@@ -185,15 +185,15 @@ namespace GalbeRex
             {
                 SerialPortMessage messageSend = new SerialPortMessage();
                 //发送端口状态
-                byte[] data11 = new byte[21];
+                byte[] send_data = new byte[21];
                 // The mode byte uses the same encoding as channel_status: 0 off, 1 hub, 2 OTG.
-                data11[0] = channel_mode_hub;
+                send_data[0] = channel_mode_hub;
                 for (int i = 0; i < 20; i++)
                 {
-                    data11[i + 1] = data8[i];
+                    send_data[i + 1] = channel_data[i];
                 }
 
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetAllCHMode, data11);
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetAllCHMode, send_data);
                 SendData(messageSend.BaseData, string.Format("正在设置所有通道的工作模式为HUB模式..."));
                 flag_device_setting = true;
             }
@@ -212,10 +212,10 @@ namespace GalbeRex
             //设置的内容：
             //old status-0；
             //new status-1；
-            byte[] data8 = new byte[20];
+            byte[] channel_data = new byte[20];
             for (int i = 0; i < 20; i++)
             {
-                data8[i] = 0x00;
+                channel_data[i] = 0x00;
             }
 
             int num_not_change_otg = 0;
@@ -235,14 +235,14 @@ namespace GalbeRex
             {
                 SerialPortMessage messageSend = new SerialPortMessage();
                 //发送端口状态
-                byte[] data11 = new byte[21];
-                data11[0] = channel_mode_otg;
+                byte[] send_data = new byte[21];
+                send_data[0] = channel_mode_otg;
                 for (int i = 0; i < 20; i++)
                 {
-                    data11[i + 1] = data8[i];
+                    send_data[i + 1] = channel_data[i];
                 }
 
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetAllCHMode, data11);
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetAllCHMode, send_data);
                 SendData(messageSend.BaseData, string.Format("正在设置所有通道的工作模式为OTG模式..."));
                 flag_device_setting = true;
             }
@@ -261,22 +261,22 @@ namespace GalbeRex
             //设置的内容：
             //old status-0；
             //new status-1；
-            byte[] data8 = new byte[20];
+            byte[] channel_data = new byte[20];
             for (int i = 0; i < 20; i++)
             {
-                data8[i] = 0x00;
+                channel_data[i] = 0x00;
             }
 
-            int num_not_change_otg = 0;
+            int num_not_change_shutdown = 0;
             for (int i = 0; i < 20; i++)
             {
                 if (channel_status[i] != channel_mode_shutdown)
                 {
-                    num_not_change_otg++;
+                    num_not_change_shutdown++;
                 }
             }
 
-            if (num_not_change_otg == 0)
+            if (num_not_change_shutdown == 0)
             {
                 UIHelper.WriteRemark(txtBox, "当前所有的通道处于关机状态，结束切换操作。");
             }
@@ -284,14 +284,14 @@ namespace GalbeRex
             {
                 SerialPortMessage messageSend = new SerialPortMessage();
                 //发送端口状态
-                byte[] data12 = new byte[21];
-                data12[0] = channel_mode_shutdown;
+                byte[] send_data = new byte[21];
+                send_data[0] = channel_mode_shutdown;
                 for (int i = 0; i < 20; i++)
                 {
-                    data12[i + 1] = data8[i];
+                    send_data[i + 1] = channel_data[i];
                 }
 
-                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetAllCHMode, data12);
+                messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetAllCHMode, send_data);
                 SendData(messageSend.BaseData, string.Format("正在关闭所有的通道..."));
                 flag_device_setting = true;
             }
@@ -308,14 +308,14 @@ namespace GalbeRex
 
             //重启控制
             int num_can_not_reboot = 0;
-            byte[] data8 = new byte[20];
+            byte[] channel_data = new byte[20];
             for (int i = 0; i < 20; i++)
             {
                 if (is_reboot_ch[i] == 0x00)
                 {
                     num_can_not_reboot++;
                 }
-                data8[i] = 0x00;
+                channel_data[i] = 0x00;
             }
             // Stops when no channel is marked in is_reboot_ch, for example when all 20 entries are
             // 0.
@@ -326,18 +326,16 @@ namespace GalbeRex
             else
             {
 
-                // Despite the name, this counts channels that are not off; zero means every
-                // channel is off.
-                int num_is_shutdown_mode = 0;
+                int num_not_shutdown_mode = 0;
                 for (int i = 0; i < 20; i++)
                 {
                     if (channel_status[i] != channel_mode_shutdown)
                     {
-                        num_is_shutdown_mode++;
+                        num_not_shutdown_mode++;
                     }
                 }
 
-                if (num_is_shutdown_mode == 0)
+                if (num_not_shutdown_mode == 0)
                 {
                     UIHelper.WriteRemark(txtBox, "当前所有的通道处于关机状态，结束重启操作。");
                 }
@@ -345,13 +343,13 @@ namespace GalbeRex
                 {
                     SerialPortMessage messageSend = new SerialPortMessage();
                     //发送端口状态
-                    byte[] data13 = new byte[20];
+                    byte[] send_data = new byte[20];
                     for (int i = 0; i < 20; i++)
                     {
-                        data13[i] = data8[i];
+                        send_data[i] = channel_data[i];
                     }
 
-                    messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetAllCHReboot, data13);
+                    messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetAllCHReboot, send_data);
                     SendData(messageSend.BaseData, string.Format("正在重启所有通道..."));
                     flag_device_setting = true;
                 }
@@ -374,10 +372,10 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
+            byte[] data = new byte[1];
             // This must match the index passed to channel_reboot_check above.
-            data14[0] = channel_01;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            data[0] = channel_01;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道01..."));
             flag_device_setting = true;
         }
@@ -392,9 +390,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_02;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_02;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道02..."));
             flag_device_setting = true;
         }
@@ -409,9 +407,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_03;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_03;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道03..."));
             flag_device_setting = true;
         }
@@ -426,9 +424,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_04;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_04;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道04..."));
             flag_device_setting = true;
         }
@@ -443,9 +441,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_05;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_05;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道05..."));
             flag_device_setting = true;
         }
@@ -460,9 +458,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_06;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_06;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道06..."));
             flag_device_setting = true;
         }
@@ -477,9 +475,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_07;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_07;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道07..."));
             flag_device_setting = true;
         }
@@ -494,9 +492,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_08;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_08;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道08..."));
             flag_device_setting = true;
         }
@@ -511,9 +509,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_09;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_09;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道09..."));
             flag_device_setting = true;
         }
@@ -528,9 +526,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_10;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_10;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道10..."));
             flag_device_setting = true;
         }
@@ -545,9 +543,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_11;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_11;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道11..."));
             flag_device_setting = true;
         }
@@ -562,9 +560,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_12;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_12;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道12..."));
             flag_device_setting = true;
         }
@@ -579,9 +577,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_13;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_13;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道13..."));
             flag_device_setting = true;
         }
@@ -596,9 +594,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_14;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_14;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道14..."));
             flag_device_setting = true;
         }
@@ -613,9 +611,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_15;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_15;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道15..."));
             flag_device_setting = true;
         }
@@ -630,9 +628,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_16;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_16;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道16..."));
             flag_device_setting = true;
         }
@@ -647,9 +645,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_17;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_17;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道17..."));
             flag_device_setting = true;
         }
@@ -664,9 +662,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_18;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_18;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道18..."));
             flag_device_setting = true;
         }
@@ -681,9 +679,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_19;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_19;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道19..."));
             flag_device_setting = true;
         }
@@ -698,9 +696,9 @@ namespace GalbeRex
 
             SerialPortMessage messageSend = new SerialPortMessage();
             //发送端口状态
-            byte[] data14 = new byte[1];
-            data14[0] = channel_20;
-            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data14);
+            byte[] data = new byte[1];
+            data[0] = channel_20;
+            messageSend.Create(ParentCommandEnum.SystemSetup, SerialPortMessageTypeEnum.Request, (int)SystemSetupCommandEnum.SetOneCHReboot, data);
             SendData(messageSend.BaseData, string.Format("正在重启通道20..."));
             flag_device_setting = true;
 

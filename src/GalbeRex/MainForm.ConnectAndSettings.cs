@@ -38,7 +38,6 @@ namespace GalbeRex
                 byte is_response = e.DataRecv[4];
 
                 SystemSetupBody systemSetupBody = RecvMsg.MessageBody as SystemSetupBody;
-                MessageHead head = RecvMsg.MessageHead;
                 if (systemSetupBody != null && is_response == 0x01)
                 {
                     Console.WriteLine("接收" + e.DataRecv.Length + "Byte数据:" + BitConverter.ToString(e.DataRecv));

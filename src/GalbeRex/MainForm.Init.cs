@@ -122,13 +122,13 @@ namespace GalbeRex
             this.tabControl_Connect.SelectedTab = this.tabPage_UART_Connect;
             // Setting Parent re-attaches a tab page that may have been detached while connected.
             // If the page is already attached, this has no effect.
-            this.tabPage_Net_Connect.Parent = (Control) this.tabControl_Connect;
-            this.tabPage3.Parent = (Control) this.tabControl1;
+            this.tabPage_Net_Connect.Parent = this.tabControl_Connect;
+            this.tabPage3.Parent = this.tabControl1;
             this.toolStripLabel1.Text = "机箱温度：";
             this.toolStripLabel2.Text = "电源电压：";
             this.toolStripLabel4.Text = "设备ID：";
             this.toolStripLabel3.Text = "MAC：";
-            this.tabPage2.Parent = (Control) this.tabControl1;
+            this.tabPage2.Parent = this.tabControl1;
             this.label4.Text = "仅能在“串口连接”下进行升级。";
             this.label_Version.Text = "";
             // Default and new values are kept equal so nothing reads as pending after a reset.
@@ -148,27 +148,27 @@ namespace GalbeRex
             {
                 this.dataGridView_channel.Rows[i].Cells[1].Value = "";
             }
-            for (int j = 0; j < 20; j++)
+            for (int i = 0; i < 20; i++)
             {
-                this.dataGridView_channel.Rows[j].Cells[0].Style.BackColor = Color.White;
+                this.dataGridView_channel.Rows[i].Cells[0].Style.BackColor = Color.White;
             }
-            for (int k = 0; k < 20; k++)
+            for (int i = 0; i < 20; i++)
             {
-                this.channel_status[k] = channel_mode_shutdown;
+                this.channel_status[i] = channel_mode_shutdown;
             }
-            for (byte m = 0; m < 20; m++)
+            for (byte i = 0; i < 20; i++)
             {
-                rbtn_shutdown_channel[m].Checked = true;
+                rbtn_shutdown_channel[i].Checked = true;
             }
-            for (byte n = 0; n < 20; n++)
+            for (byte i = 0; i < 20; i++)
             {
                 // This sets each hub/OTG/off button trio to off explicitly, instead of relying on
                 // radio-group exclusivity alone.
-                rbtn_set(rbtn_hub_channel[n], false, rbtn_otg_channel[n], false, rbtn_shutdown_channel[n], true);
+                rbtn_set(rbtn_hub_channel[i], false, rbtn_otg_channel[i], false, rbtn_shutdown_channel[i], true);
             }
-            for (int i1 = 0; i1 < 20; i1++)
+            for (int i = 0; i < 20; i++)
             {
-                this.is_reboot_ch[i1] = 0;
+                this.is_reboot_ch[i] = 0;
             }
         }
 
@@ -260,12 +260,12 @@ namespace GalbeRex
         {
             for (int i = 0; i < 20; i++)
             {
-                int num0 = i + 1;
+                int channel = i + 1;
                 DataGridViewRow row = new DataGridViewRow();
                 row.CreateCells(this.dataGridView_channel);
                 // This builds a two-digit zero-padded label, for example 7 becomes "07" and 20
                 // becomes "20".
-                row.Cells[0].Value = $"{num0 / 10}{num0 % 10}";
+                row.Cells[0].Value = $"{channel / 10}{channel % 10}";
                 this.dataGridView_channel.Rows.Add(row);
                 this.dataGridView_channel.Update();
             }

@@ -629,20 +629,18 @@ namespace GalbeRex
             //msg数组格式 ：协议头2 字节 + result + 20个通道的工作模式信息
             flag_device_setting = false;
             int result = msg[2];
-            // canal_mode is a single byte passed where Set_All_rbtn_channel_status takes an array,
-            // so this relies on an overload not shown here.
-            byte canal_mode = 0;
+            byte channel_mode = 0;
             byte[] ch_det = new byte[20];
             if (result == 0)
             {
                 Util.UIHelper.WriteRemark(this.txtBox, "所有通道的工作模式设置成功。");
                 //更新通道的工作模式
-                canal_mode = msg[3];
+                channel_mode = msg[3];
                 for (int i = 0; i < 20; i++)
                 {
                     ch_det[i] = 1;
                 }
-                Set_All_rbtn_channel_status(ch_det, canal_mode);
+                Set_All_rbtn_channel_status(ch_det, channel_mode);
             }
             else if (result == 2)
             {
@@ -652,23 +650,23 @@ namespace GalbeRex
             {
                 Util.UIHelper.WriteRemark(this.txtBox, "所有通道的工作模式设置成功。");
                 //更新通道的工作模式
-                canal_mode = msg[3];
+                channel_mode = msg[3];
                 for (int i = 0; i < 20; i++)
                 {
                     ch_det[i] = 1;
                 }
-                Set_All_rbtn_channel_status(ch_det, canal_mode);
+                Set_All_rbtn_channel_status(ch_det, channel_mode);
             }
             else if (result == 100)
             {
                 Util.UIHelper.WriteRemark(this.txtBox, "中止所有通道工作模式的切换操作，更新已操作完成的通道状态。");
                 //更新通道的工作模式
-                canal_mode = msg[3];
+                channel_mode = msg[3];
                 for (int i = 0; i < 20; i++)
                 {
                     ch_det[i] = msg[4 + i];
                 }
-                Set_All_rbtn_channel_status(ch_det, canal_mode);
+                Set_All_rbtn_channel_status(ch_det, channel_mode);
             }
             else if (result == 101)
             {
@@ -678,12 +676,12 @@ namespace GalbeRex
             {
                 Util.UIHelper.WriteRemark(this.txtBox, "设置失败。");
                 //更新通道的工作模式
-                canal_mode = msg[3];
+                channel_mode = msg[3];
                 for (int i = 0; i < 20; i++)
                 {
                     ch_det[i] = msg[4 + i];
                 }
-                Set_All_rbtn_channel_status(ch_det, canal_mode);
+                Set_All_rbtn_channel_status(ch_det, channel_mode);
             }
         }
 
@@ -770,7 +768,7 @@ namespace GalbeRex
                 byte mode = 0;
                 // The high nibble is the board state: 0 absent, 1 present, 2 just removed, 3 just
                 // inserted. The low nibble is the mode to restore on insertion.
-                ch_sta = (int)ch_det[i] / 16;
+                ch_sta = ch_det[i] / 16;
                 mode = (byte)(ch_det[i] % 16);
                 if (ch_sta == 0)
                 {
