@@ -96,10 +96,10 @@ namespace GalbeRex
         }
         /// <summary>
         /// Board supply selection under command 0x0a: payload 0x01 for this button, 0x00 for the 5V
-        /// one. It fires on Click, so only the user's choice sends; the guard against
-        /// default_dcdc_vbat keeps a click on the current value from resending it.
+        /// one. The guard against default_dcdc_vbat keeps a click on the current value from
+        /// resending it.
         /// </summary>
-        private void rbtn_select_4V3_CheckedChanged(object sender, EventArgs e)
+        private void rbtn_select_4V3_Click(object sender, EventArgs e)
         {
             if (default_dcdc_vbat != dcdc_vbat_4V3)
             { 
@@ -124,7 +124,7 @@ namespace GalbeRex
         /// <summary>
         /// Same as the 4V3 handler, with payload 0x00.
         /// </summary>
-        private void rbtn_select_5V_CheckedChanged(object sender, EventArgs e)
+        private void rbtn_select_5V_Click(object sender, EventArgs e)
         {
             if (default_dcdc_vbat != dcdc_vbat_5V)
             { 

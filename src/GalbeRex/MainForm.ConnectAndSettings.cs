@@ -381,13 +381,13 @@ namespace GalbeRex
 
         }
         /// <summary>
-        /// When is_connect is true, this opens the selected COM port at 115200 baud, 8 data bits,
+        /// When connect is true, this opens the selected COM port at 115200 baud, 8 data bits,
         /// no parity, 1 stop bit. When false, it closes the port. It returns false when no port is
         /// selected, the port fails to open or an exception occurs.
         /// </summary>
-        private bool SerialPortConn_Click(bool is_connect)
+        private bool SerialPortConn_Click(bool connect)
         {
-            if (is_connect)
+            if (connect)
             {
                 try
                 {

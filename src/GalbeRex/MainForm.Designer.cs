@@ -1664,7 +1664,7 @@ namespace GalbeRex
             rbtn_select_5V.TabIndex = 4;
             rbtn_select_5V.Text = "5V";
             rbtn_select_5V.UseVisualStyleBackColor = true;
-            rbtn_select_5V.Click += rbtn_select_5V_CheckedChanged;
+            rbtn_select_5V.Click += rbtn_select_5V_Click;
             // 
             // rbtn_select_4V3
             // 
@@ -1678,7 +1678,7 @@ namespace GalbeRex
             rbtn_select_4V3.TabStop = true;
             rbtn_select_4V3.Text = "4.3V";
             rbtn_select_4V3.UseVisualStyleBackColor = true;
-            rbtn_select_4V3.Click += rbtn_select_4V3_CheckedChanged;
+            rbtn_select_4V3.Click += rbtn_select_4V3_Click;
             // 
             // label5
             // 
@@ -2122,7 +2122,7 @@ namespace GalbeRex
             toolStripLabel4.Size = new Size(140, 22);
             toolStripLabel4.Text = "设备ID：123456780000";
             toolStripLabel4.TextAlign = ContentAlignment.MiddleLeft;
-            toolStripLabel4.Click += toolStripLable4_Click;
+            toolStripLabel4.Click += toolStripLabel4_Click;
             // 
             // toolStripLabel3
             // 

@@ -315,7 +315,7 @@ namespace GalbeRex
             this.dataGridView_channel.ClearSelection();
         }
 
-        private void toolStripLable4_Click(object sender, EventArgs e)
+        private void toolStripLabel4_Click(object sender, EventArgs e)
         {
             if (this.is_connect == USB_CONNECT || this.is_connect == NET_CONNECT)
             {
